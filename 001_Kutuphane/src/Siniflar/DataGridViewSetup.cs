@@ -1,0 +1,13 @@
+using ComponentFactory.Krypton.Navigator;
+using GenericParser;
+using Kutuphane.Forms;
+using Kutuphane.Properties;
+using System.Windows.Forms;
+
+namespace Kutuphane.Siniflar
+{
+    public class DataGridViewSetup
+    {
+
+    }
+}

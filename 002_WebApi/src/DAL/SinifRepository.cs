@@ -1,0 +1,11 @@
+using Dapper;
+
+namespace WebApi.DAL
+{
+    public class SinifRepository : GenericRepository<Entities.Sinif>
+    {
+        protected override string TableName => "siniflar";
+
+        protected override bool IsDistinct => true;
+    }
+}

@@ -1,0 +1,7 @@
+namespace WebApi.Entities
+{
+    public class Dolap : Entity<Dolap>
+    {
+        public string Ad { get; set; }
+    }
+}
