@@ -201,9 +201,9 @@ namespace WebApi.DAL
                             PropagationFlags.None, AccessControlType.Allow));
                         Directory.SetAccessControl(dizin, dSecurity);
                     }
-                    catch
+                    catch (PlatformNotSupportedException)
                     {
-                        throw;
+                        // No such ACLs on this OS: the folder keeps its default rights.
                     }
                 }
             }

@@ -57,7 +57,7 @@ namespace WebApi.DAL
                 BitisTarihi = entity.BitisTarihi.HasValue ? entity.BitisTarihi.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : null,
                 GetirilmesiGereken = entity.GetirilmesiGereken.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture),
                 HasarDurum = (int)entity.HasarDurum,
-                Ekleyen = Kullanici.AktifKullanici?.Id
+                Ekleyen = entity.Kullanici?.Id ?? Kullanici.AktifKullanici?.Id
             };
         }
 

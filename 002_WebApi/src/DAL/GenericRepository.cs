@@ -162,12 +162,17 @@ namespace WebApi.DAL
         }
 
         /// <summary>
-        /// Dapper runs the statement once per element; the returned value is the single scalar from
-        /// the last run, not a count.
+        /// Inserts the entities one by one and returns how many were inserted.
         /// </summary>
         public virtual async Task<int> InsertRangeAsync(IEnumerable<T> entities)
         {
-            return await InsertWithParams(entities).ConfigureAwait(false);
+            int sayi = 0;
+            foreach (var entity in entities)
+            {
+                await InsertAsync(entity).ConfigureAwait(false);
+                sayi++;
+            }
+            return sayi;
         }
 
         public virtual async Task<int> InsertAsync(T entity)

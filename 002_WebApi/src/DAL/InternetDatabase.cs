@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.Data;
 using System.Net;
 using System.Net.Http;
@@ -9,13 +10,15 @@ namespace WebApi.DAL
 {
     public static class InternetDatabase
     {
+        public static string Adres => ConfigurationManager.AppSettings["InternetVeritabaniAdresi"] ?? "http://www.library-service.example/tkt_config/islem.php";
+
         private static HttpResponseMessage HttpPost(string parametre)
         {
             using (HttpClient client = new HttpClient())
             {
                 using (StringContent content = new StringContent(parametre, Encoding.UTF8, "application/x-www-form-urlencoded"))
                 {
-                    HttpResponseMessage response = client.PostAsync(new Uri("http://www.library-service.example/tkt_config/islem.php"), content).Result;
+                    HttpResponseMessage response = client.PostAsync(new Uri(Adres), content).Result;
                     return response;
                 }
             }
@@ -29,7 +32,7 @@ namespace WebApi.DAL
                 string response = HttpPost($"oku={sorgu}").Content.ReadAsStringAsync().Result;
                 dataTable = JsonConvert.DeserializeObject<DataTable>(response);
             }
-            catch (WebException) { }
+            catch (AggregateException e) when (e.InnerException is HttpRequestException) { }
             catch (Exception)
             {
                 throw;
@@ -43,7 +46,7 @@ namespace WebApi.DAL
             {
                 _ = HttpPost($"yaz={sorgu}").Content.ReadAsStringAsync().Result;
             }
-            catch (WebException) { }
+            catch (AggregateException e) when (e.InnerException is HttpRequestException) { }
             catch (Exception)
             {
                 throw;

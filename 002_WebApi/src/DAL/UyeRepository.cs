@@ -56,7 +56,7 @@
                   Id = entity?.Id,
                   entity.Adi,
                   entity.Soyadi,
-                  Sinif = entity.Sinif?.Id,
+                  Sinifi = entity.Sinif?.Id,
                   entity.OzelAlan,
                   entity.Numarasi,
                   DogumTarihi = entity.DogumTarihi.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
@@ -65,7 +65,7 @@
                   entity.OkuyucuNot,
                   TC = entity.TC,
                   entity.Telefon,
-                  Ekleyen = Entities.Kullanici.AktifKullanici?.Id,
+                  Ekleyen = entity.Kullanici?.Id ?? Entities.Kullanici.AktifKullanici?.Id,
               };
           }
   

@@ -12,7 +12,10 @@ namespace WebApi.Entities
 
         public Dictionary<string, string> SqlColumnsAndParameterNames { get; set; }
 
-        public object ValuesForParameterNames { get; set; }
+        private object _valuesForParameterNames;
+
+        // Json.NET hands an object value over as a JObject, which Dapper cannot bind: it becomes a dictionary.
+        public object ValuesForParameterNames { get => _valuesForParameterNames; set => _valuesForParameterNames = value is Newtonsoft.Json.Linq.JObject j ? j.ToObject<Dictionary<string, object>>() : value; }
 
         /// <summary>
         /// An empty Sql makes the repository fall back to its default statement for the operation.
