@@ -87,6 +87,8 @@ namespace Microsoft.Owin.Hosting
                     using (var answer = await _invoker.SendAsync(request, CancellationToken.None).ConfigureAwait(false))
                     {
                         response.StatusCode = (int)answer.StatusCode;
+                        foreach (var header in answer.Headers)
+                            response.Headers.Add(header.Key, string.Join(",", header.Value));
                         byte[] body = answer.Content == null ? new byte[0] : await answer.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
                         if (answer.Content?.Headers.ContentType != null)
                             response.ContentType = answer.Content.Headers.ContentType.ToString();

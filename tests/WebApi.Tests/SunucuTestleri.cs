@@ -118,19 +118,45 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void OdenmisCezaOdendiOkunur()
+        {
+            var emanet = new Emanet { Kitap = KitapEkle("Ceza Kitabı"), Uye = UyeEkle("Can"), BaslangicTarihi = DateTime.Today, GetirilmesiGereken = DateTime.Today };
+            emanet.Add();
+            int odendi = new Kasa { Uye = emanet.Uye, Emanet = emanet, Tutar = 2.5m, Odenmedi = false, Tarih = DateTime.Today }.Add();
+            int odenmedi = new Kasa { Uye = emanet.Uye, Emanet = emanet, Tutar = 2.5m, Odenmedi = true, Tarih = DateTime.Today }.Add();
+
+            // As the member form reads the fines.
+            string Durum(int id) => Database.DtVeriCek("SELECT CASE kasa.odenmedi WHEN '' THEN 'ÖDENDİ' ELSE 'ÖDENMEDİ' END FROM kasa WHERE id = @id", new List<SQLiteParameter> { new SQLiteParameter("@id", id) }).Rows[0][0].ToString();
+            Assert.Equal("ÖDENDİ", Durum(odendi));
+            Assert.Equal("ÖDENMEDİ", Durum(odenmedi));
+        }
+
+        [Fact]
         public void GorunumlerTarihAraligiylaOkunur()
         {
             var kitap = KitapEkle("Görünüm Kitabı");
             var uye = UyeEkle("Zeynep");
             new Emanet { Kitap = kitap, Uye = uye, BaslangicTarihi = DateTime.Today.AddDays(-20), GetirilmesiGereken = DateTime.Today.AddDays(-5) }.Add();
             var bugun = Tarihler(DateTime.Today.AddDays(-30), DateTime.Today);
+            var kayitlar = Tarihler(DateTime.Today.AddDays(-30), DateTime.Today);
+            kayitlar.Add(new SQLiteParameter("@kitap", kitap.Id));
+            kayitlar.Add(new SQLiteParameter("@uye", uye.Id));
 
             var emanetler = Database.DtVeriCek("SELECT * FROM v_emanet WHERE Kitap = 'Görünüm Kitabı' AND Verildi BETWEEN @BaslangicTarihi AND @BitisTarihi", bugun);
             Assert.Equal("Evet", emanetler.Rows.Cast<System.Data.DataRow>().Single()["Gecikti"]);
             Assert.Empty(Database.DtVeriCek("SELECT * FROM v_emanet WHERE Kitap = 'Görünüm Kitabı' AND Verildi BETWEEN @BaslangicTarihi AND @BitisTarihi", Tarihler(DateTime.Today.AddDays(-10), DateTime.Today)).Rows);
-            Assert.Equal("Kütüphane", Database.DtVeriCek("SELECT Durum FROM v_kitaplar WHERE ID = " + kitap.Id + " AND [Kayıt Tarihi] BETWEEN @BaslangicTarihi AND @BitisTarihi", bugun).Rows[0][0]);
-            Assert.Equal("KADIN", Database.DtVeriCek("SELECT Cinsiyet FROM v_okuyucular WHERE ID = " + uye.Id + " AND [Kayıt Tarihi] BETWEEN @BaslangicTarihi AND @BitisTarihi", bugun).Rows[0][0]);
+            Assert.Equal("Kütüphane", Database.DtVeriCek("SELECT Durum FROM v_kitaplar WHERE ID = @kitap AND [Kayıt Tarihi] BETWEEN @BaslangicTarihi AND @BitisTarihi", kayitlar).Rows[0][0]);
+            Assert.Equal("KADIN", Database.DtVeriCek("SELECT Cinsiyet FROM v_okuyucular WHERE ID = @uye AND [Kayıt Tarihi] BETWEEN @BaslangicTarihi AND @BitisTarihi", kayitlar).Rows[0][0]);
             Assert.Equal("Zeynep", Database.DtVeriCek("SELECT Ad FROM v_kitapAl WHERE Gereken BETWEEN @BaslangicTarihi AND @BitisTarihi AND Kitap = 'Görünüm Kitabı'", bugun).Rows[0][0]);
+        }
+
+        [Fact]
+        public void BosSonucSutunlariylaGelir()
+        {
+            var tablo = Database.DtVeriCek("SELECT id as No, ad as [Sınıf Adı] FROM siniflar WHERE id < 0");
+
+            Assert.Empty(tablo.Rows);
+            Assert.Equal(new[] { "No", "Sınıf Adı" }, tablo.Columns.Cast<System.Data.DataColumn>().Select(c => c.ColumnName));
         }
 
         [Fact]

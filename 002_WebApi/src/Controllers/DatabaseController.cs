@@ -5,6 +5,7 @@ namespace WebApi.Controllers
     using System.Data;
     using System.Data.SQLite;
     using System.IO;
+    using System.Linq;
     using System.Net;
     using System.Net.Http;
     using System.Net.Http.Headers;
@@ -20,7 +21,7 @@ namespace WebApi.Controllers
         private static string DosyaKonumu => Path.Combine(Program.AppDataKonum, "Veri", "tkt.db");
 
         [HttpGet]
-        public IHttpActionResult DtVeriCek(string sorgu, string parametersJson = null)
+        public HttpResponseMessage DtVeriCek(string sorgu, string parametersJson = null)
         {
             var dataTable = new DataTable();
             using (var conn = new SQLiteConnection(Database.ConnStr))
@@ -36,7 +37,10 @@ namespace WebApi.Controllers
                 using (var adapter = new SQLiteDataAdapter(cmd))
                     adapter.Fill(dataTable);
             }
-            return Ok(dataTable);
+            // A table with no rows carries no columns in JSON: the header names them.
+            var response = Request.CreateResponse(HttpStatusCode.OK, dataTable);
+            response.Headers.Add("Sutunlar", Uri.EscapeDataString(JsonConvert.SerializeObject(dataTable.Columns.Cast<DataColumn>().Select(c => c.ColumnName))));
+            return response;
         }
 
         [HttpPost]

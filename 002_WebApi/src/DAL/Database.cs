@@ -36,6 +36,9 @@ namespace WebApi.DAL
             if (response.StatusCode == HttpStatusCode.OK)
             {
                 var dt = JsonConvert.DeserializeObject<DataTable>(response.Content.ReadAsStringAsync().Result);
+                if (dt.Columns.Count == 0 && response.Headers.TryGetValues("Sutunlar", out var sutunlar))
+                    foreach (var sutun in JsonConvert.DeserializeObject<string[]>(Uri.UnescapeDataString(sutunlar.First())))
+                        dt.Columns.Add(sutun);
 
                 return dt;
             }

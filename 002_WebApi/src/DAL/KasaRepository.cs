@@ -31,7 +31,7 @@ namespace WebApi.DAL
             OkuyucuId = entity.Uye.Id,
             EmanetId = entity.Emanet.Id,
             entity.Tutar,
-            Odenmedi = entity.Odenmedi.GetValueOrDefault() ? 1 : 0,
+            Odenmedi = entity.Odenmedi.GetValueOrDefault() ? "1" : string.Empty,
             Tarih = entity.Tarih.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
             Ekleyen = Entities.Kullanici.AktifKullanici?.Id
         };
