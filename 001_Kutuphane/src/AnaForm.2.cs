@@ -16,11 +16,6 @@ using System.Drawing.Printing;
 using Kutuphane.Kullanici_Denetimleri;
 using JDHSoftware.Krypton.Toolkit.KryptonOutlookGrid;
 using Newtonsoft.Json;
-using Kutuphane.WebPageToImageRenderer;
-using Kutuphane.MyWait;
-using Lisans;
-using Kutuphane.Kullanici_Denetimleri.WaterMark;
-using Kutuphane.Updater;
 
 namespace Kutuphane
 {
@@ -1501,7 +1496,7 @@ namespace Kutuphane
             // 
             // kryptonRibbonGroup35
             // 
-            kryptonRibbonGroup35.DialogBoxLauncher = false;
+            kryptonRibbonGroup35.DialogBoxLauncher = true;
             kryptonRibbonGroup35.Items.AddRange(new KryptonRibbonGroupContainer[] {
             kryptonRibbonGroupTriple45});
             kryptonRibbonGroup35.TextLine1 = "Paylaşım";

@@ -202,8 +202,8 @@ namespace Kutuphane {
 
             Kitap gelenKitap = new Kitap();
             gelenKitap.KitapAdi = dt.Rows[0]["ad"].ToString();
-            gelenKitap.Yazar.Ad = dt.Rows[0]["yazar"].ToString();
-            gelenKitap.Yayinevi.Ad = dt.Rows[0]["yayinevi"].ToString();
+            gelenKitap.Yazar = new Yazar { Ad = dt.Rows[0]["yazar"].ToString() };
+            gelenKitap.Yayinevi = new Yayinevi { Ad = dt.Rows[0]["yayinevi"].ToString() };
             gelenKitap.SayfaSayisi = Convert.ToInt32(dt.Rows[0]["sayfa"]);
             if (dt.Rows[0]["tarih"] != null && !(dt.Rows[0]["tarih"] is DBNull))
                 gelenKitap.BasimYili = Convert.ToDateTime(dt.Rows[0]["tarih"]).Year;
@@ -222,7 +222,6 @@ namespace Kutuphane {
         private void Kitap_Leave(object sender, EventArgs e)
         {
             if(uiKitapAyrinti.InternetAramasi && Settings.Default.SunucudanKitapCek) {
-                new InternetVt();
                 string aranacakKitapAdi = uiKitapAyrinti.Kitap.Text.Replace("'", "''");  // Tek tırnakta sorun yaratıyordu.
                 if(aranacakKitapAdi.Trim().Length < 4) return;
                 DataTable dt = InternetDatabase.Read("SELECT * FROM kitaplar WHERE ad='" + aranacakKitapAdi + "' LIMIT 1");
@@ -408,7 +407,7 @@ namespace Kutuphane {
             return (!string.IsNullOrEmpty(kutu.CueText) && kutu.Text.Length > 0) || string.IsNullOrEmpty(kutu.CueText);
         }
         private void TabloSatirlariGuncelle() {
-            if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridTipOutlook.DataGridTipi.Custom) {
+            if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridViewSettings.DataGridOutlook.TabloTipi.Kitap) {
                 foreach (var kitap in Kitaplar) {
                     foreach (DataRow satir in AnaForm.SayfaYoneticisi.Table.Rows) {
                         if (satir["ID"].ToString() == kitap.Id.ToString(CultureInfo.InvariantCulture)) {
@@ -446,18 +445,26 @@ namespace Kutuphane {
                     SayfaSayisi = int.Parse(uiKitapAyrinti.SayfaSayisi.Text),
                     OzelAlan = uiKitapAyrinti.Gruplama.Text,
                     Ozet = rchOzet.Text,
-                    KitapDurum = Kitap.KitapDurumu.Rafta,
+                    KitapDurum = Kitap.KitapDurumu.Kutuphane,
                     Raf = new Raf() { Id = rafId },
                     Sira = uiKitapAyrinti.Sira,
                     KayitTarihi = DateTime.Now
                 };
                 kitap.SetTurler(uiKitapAyrinti.Turler);
+                Kitaplar[0] = kitap;
                 EklenenId = kitap.Add();
+                if(EklenenId != -1 && pboxResim.Tag?.ToString() == "1") {    // Sunucu resmi kaydın numarasıyla sakladığı için resim eklenen kitaba güncellemeyle yazılır.
+                    using(MemoryStream ms = new MemoryStream()) {
+                        pboxResim.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                        kitap.Resim = Convert.ToBase64String(ms.ToArray());
+                    }
+                    kitap.Update();
+                }
                 if(EklenenId == -1) {
                     PanelYazisi(Color.Tomato, "Kitap kayıt edilemedi. Hataları giderip tekrar deneyin.");
                     return;
                 }
-                else if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridTipOutlook.DataGridTipi.Custom) {
+                else if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridViewSettings.DataGridOutlook.TabloTipi.Kitap) {
                     if (AnaForm.SayfaYoneticisi.Table?.Columns?.Count > 0) {
                         DataRow satir = AnaForm.SayfaYoneticisi.Table.NewRow();
                         satir = SatiriDoldur(satir, kitap);
@@ -468,6 +475,7 @@ namespace Kutuphane {
             }
             PanelYazisi(Color.SeaGreen, EklenenId.ToString() + " - " + Kitaplar[0].KitapAdi + " (" + numAyniKayitEkle.Value.ToString() + " adet) kayıt edildi!");
             if(_ekleninceKapansin || Settings.Default.KitapEkleninceKapat) {
+                DialogResult = DialogResult.OK;
                 Close();
                 return;
             }
@@ -560,7 +568,7 @@ namespace Kutuphane {
         private void KitapEkleGuncelle_KeyPress(object sender, KeyPressEventArgs e) {
             if(Properties.Settings.Default.BarkodAramasi && uiKitapAyrinti.ActiveControl != uiKitapAyrinti.Barkod && uiKitapAyrinti.ActiveControl != uiKitapAyrinti.Isbn) {
                 // Time between two keystrokes must be below threshold if it is a barcode reader that sends the keys
-                if((DateTime.Now - _lastKeystroke).TotalMilliseconds > Properties.Settings.Default.BarkodMiliSaniye)
+                if((DateTime.Now - _lastKeystroke).TotalMilliseconds > (double)Properties.Settings.Default.BarkodMiliSaniye)
                     _barcode.Clear();
 
                 // Add pressed key

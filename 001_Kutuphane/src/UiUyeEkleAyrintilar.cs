@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using WebApi.DAL;
 
@@ -65,8 +66,9 @@ namespace Kutuphane
             TxtKitap_Validating(txtSoyad, new CancelEventArgs());
             TxtDemirbas_Validating(txtNumara, new CancelEventArgs());
 
-            // Scans only direct children, which is where all the validated boxes sit.
-            foreach (Control item in Controls)
+            // Scans only direct children, which is where all the validated boxes sit. A copy is
+            // scanned: Mono's ErrorProvider adds its icon controls to Controls while GetError runs.
+            foreach (Control item in Controls.Cast<Control>().ToList())
             {
                 if (errHataYakalayici.GetError(item).Length > 0)
                 {

@@ -184,19 +184,19 @@ namespace Kutuphane
 					uiUyeEkleAyrintilar.TxtTc.CueText = "Görmeye Yetkiniz Yok";
 				}
 				uiUyeEkleAyrintilar.uyeId = UyeId[0];
-				veriTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted;
-				kasaTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted1;
+				veriTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted1;
+				kasaTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted;
 			}
 		}
 
 		private void VeriTablosuArkaci_RunWorkerCompleted1(object sender, RunWorkerCompletedEventArgs e)
 		{
-			DataGridAyarYoneticisi.DgDurumlariYerlestir(veriTablosu.TabloGridView, "Tablo_UyeEkleGuncelle.json");
+			DataGridAyarYoneticisi.DgDurumlariYerlestir(veriTablosu.TabloGridView, "Tablo_UyeEkleGuncelle.json", false);
 		}
 
 		private void VeriTablosuArkaci_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
-			DataGridAyarYoneticisi.DgDurumlariYerlestir(kasaTablosu.TabloGridView, "Tablo_UyeKasa.json");
+			DataGridAyarYoneticisi.DgDurumlariYerlestir(kasaTablosu.TabloGridView, "Tablo_UyeKasa.json", false);
 		}
 
 		/// <summary>
@@ -508,13 +508,13 @@ namespace Kutuphane
 						dataRow["TC"] = Uyeler[0].TC;
 						dataRow["Adı"] = Uyeler[0].Adi;
 						dataRow["Soyadı"] = Uyeler[0].Soyadi;
-						dataRow["Sınıfı"] = Uyeler[0].Sinif;
+						dataRow["Sınıfı"] = Uyeler[0].Sinif?.Ad;
 						dataRow["Numarası"] = Uyeler[0].Numarasi;
 						dataRow["Doğum Tarihi"] = Uyeler[0].DogumTarihi.ToString("yyyy-MM-dd");
 						dataRow["Telefon"] = Uyeler[0].Telefon;
 						dataRow["Gruplandırma"] = Uyeler[0].OzelAlan;
 						// Any gender other than ERKEK is shown as KADIN.
-						dataRow["Cinsiyet"] = ((Uyeler[0].Cinsiyet == Uye.Cins.ERKEK) ? "ERKEK" : "KADIN");
+						dataRow["Cinsiyet"] = ((Uyeler[0].Cinsiyet == Uye.Cins.Erkek) ? "ERKEK" : "KADIN");
 						dataRow["Kayıt Tarihi"] = DateTime.Today.ToString("yyyy-MM-dd");
 						dataRow["Ekleyen"] = Kullanici.AktifKullanici.Ad;
 						AnaForm.SayfaYoneticisi.Table.Rows.Add(dataRow);

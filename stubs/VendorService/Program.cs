@@ -17,14 +17,16 @@ namespace VendorService
     internal static class Program
     {
         // The tables and columns the program's SQL uses (giris ping, tanim activation/institution,
-        // kitaplar book lookup, surum update check). tanim is keyed by programkod for REPLACE INTO.
+        // kitaplar book lookup, surum update check, geribildirim feedback). tanim is keyed by programkod for REPLACE INTO.
         private const string Schema = @"
 CREATE TABLE IF NOT EXISTS giris (programkod TEXT, tarih TEXT DEFAULT CURRENT_TIMESTAMP);
 CREATE TABLE IF NOT EXISTS tanim (programkod TEXT PRIMARY KEY, kurumAdi TEXT, sorumluAdi TEXT,
   ililce TEXT, telefon TEXT, email TEXT, aktifdegil TEXT);
 CREATE TABLE IF NOT EXISTS kitaplar (isbn TEXT, ad TEXT, yazar TEXT, yayinevi TEXT,
   sayfa INTEGER, tarih TEXT, aciklama TEXT, kategori TEXT);
-CREATE TABLE IF NOT EXISTS surum (surum NUMERIC, aciklama TEXT);";
+CREATE TABLE IF NOT EXISTS surum (surum NUMERIC, aciklama TEXT);
+CREATE TABLE IF NOT EXISTS geribildirim (konu TEXT, mesaj TEXT, eposta TEXT, ekler TEXT,
+  tarih TEXT DEFAULT CURRENT_TIMESTAMP);";
 
         private static int Main(string[] args)
         {

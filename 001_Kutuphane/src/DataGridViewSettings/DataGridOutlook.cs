@@ -15,7 +15,6 @@ using Kutuphane.Kullanici_Denetimleri;
 using Kutuphane.Siniflar;
 using System.Diagnostics.CodeAnalysis;
 using ComponentFactory.Krypton.Toolkit;
-using Kutuphane.Siniflar.Kutuphane.Siniflar;
 
 namespace Kutuphane.DataGridViewSettings
 {
@@ -107,6 +106,12 @@ namespace Kutuphane.DataGridViewSettings
         }
         private void BackgroundWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
+            // The grid belongs to the UI thread: changes made to it from the worker thread are lost.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DoWorkEventHandler(this.BackgroundWorker_DoWork), sender, e);
+                return;
+            }
             // The image column is dropped from every table.
             if (this.Grid.Columns.Contains("resim"))
             {
@@ -232,6 +237,8 @@ namespace Kutuphane.DataGridViewSettings
                 {
                     this.Grid.ClearSelection();
                     this.Grid.Rows[e.RowIndex].Selected = true;
+                    // The current row follows, since the mark-as-library action reads CurrentRow.
+                    this.Grid.CurrentCell = this.Grid.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 }
             }
             menu.Show(Cursor.Position);
@@ -249,12 +256,13 @@ namespace Kutuphane.DataGridViewSettings
 
             if (MessageBox.Show("Bu işlemi sadece kayıp kitabınız bulunduğunda veya kitabı geri aldığınız halde kitap okuyucuda görünüyorsa kullanmalısınız. Aksi takdirde programın çalışmasını olumsuz olarak etkileyebilir.\nBu kitabın durumunu yine de Kütüphane olarak güncellemek istiyor musunuz?", "Uyarı!", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                kitap.KitapDurum = Kitap.KitapDurumu.Kutuphanede;
+                kitap.KitapDurum = Kitap.KitapDurumu.Kutuphane;
                 kitap.Update();
                 // The status token in the grid is updated in place, so the row shows the new state
                 // without reloading.
                 JDHSoftware.Krypton.Toolkit.KryptonOutlookGrid.CustomColumns.Token token = this.Grid.CurrentRow?.Cells["Durum"].Value as JDHSoftware.Krypton.Toolkit.KryptonOutlookGrid.CustomColumns.Token;
                 if (token != null) token.Text = "Kütüphane";
+                else this.Grid.CurrentRow.Cells["Durum"].Value = "Kütüphane";
                 WebApi.Logger.Info(string.Format("{0} numaralı kitap durumu kütüphane olarak güncellendi", id));
                 Sabit.MesajGoster(string.Format("{0} numaralı kitap durumu kütüphane olarak güncellendi.", id), Sabit.MesajTipi.Basarili);
             }
@@ -385,7 +393,7 @@ namespace Kutuphane.DataGridViewSettings
                 // member's id.
                 id = emanet.Uye.Id;
             }
-            Formlar.UyeEkleGuncelle frm = new Formlar.UyeEkleGuncelle(new[] { id }, true) { };
+            UyeEkleGuncelle frm = new UyeEkleGuncelle(new[] { id }, true) { };
             frm.ShowDialog();
         }
         public void MenuGuncelle_Click(object sender, EventArgs e)
@@ -401,10 +409,10 @@ namespace Kutuphane.DataGridViewSettings
             switch (this.Tip)
             {
                 case TabloTipi.Kitap:
-                    new Formlar.KitapEkleGuncelle(idler.ToArray(), false).ShowDialog();
+                    new KitapEkleGuncelle(idler.ToArray(), false).ShowDialog();
                     break;
                 case TabloTipi.Uye:
-                    new Formlar.UyeEkleGuncelle(idler.ToArray(), false).ShowDialog();
+                    new UyeEkleGuncelle(idler.ToArray(), false).ShowDialog();
                     break;
                 case TabloTipi.Emanet:
                     List<int> temIdler = new List<int>();
@@ -473,10 +481,10 @@ namespace Kutuphane.DataGridViewSettings
             switch (tip)
             {
                 case TabloTipi.Kitap:
-                    new Formlar.KitapEkleGuncelle().ShowDialog();
+                    new KitapEkleGuncelle().ShowDialog();
                     break;
                 case TabloTipi.Uye:
-                    new Formlar.UyeEkleGuncelle().ShowDialog();
+                    new UyeEkleGuncelle().ShowDialog();
                     break;
                 case TabloTipi.Emanet:
                     new Formlar.KitapVer().ShowDialog();
@@ -517,7 +525,7 @@ namespace Kutuphane.DataGridViewSettings
                 // On a loan table the row id is swapped for the lent book's id.
                 id = emanet.Kitap.Id;
             }
-            Formlar.KitapEkleGuncelle frm = new Formlar.KitapEkleGuncelle(new[] { id }, true) { };
+            KitapEkleGuncelle frm = new KitapEkleGuncelle(new[] { id }, true) { };
             frm.ShowDialog();
         }
 

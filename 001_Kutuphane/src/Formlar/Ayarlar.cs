@@ -221,7 +221,7 @@ namespace Kutuphane.Formlar
             int result;
             try
             {
-                new InternetVt().EkleSilGuncelle("REPLACE INTO tanim (programkod,kurumAdi,sorumluAdi,ililce,telefon,email) VALUES ('" + Utils.GetProgramKodu() + "','" + _uiKurum.TxtKurum.Text.Replace("'", "''") + "','" + _uiKurum.TxtSorumlu.Text.Replace("'", "''") + "','" + _uiKurum.TxtIlIlce.Text.Replace("'", "''") + "','" + _uiKurum.TxtTelefon.Text.Replace("'", "''") + "','" + _uiKurum.TxtEposta.Text.Replace("'", "''") + "')");
+                WebApi.DAL.InternetDatabase.Write("REPLACE INTO tanim (programkod,kurumAdi,sorumluAdi,ililce,telefon,email) VALUES ('" + Utils.GetProgramKodu() + "','" + _uiKurum.TxtKurum.Text.Replace("'", "''") + "','" + _uiKurum.TxtSorumlu.Text.Replace("'", "''") + "','" + _uiKurum.TxtIlIlce.Text.Replace("'", "''") + "','" + _uiKurum.TxtTelefon.Text.Replace("'", "''") + "','" + _uiKurum.TxtEposta.Text.Replace("'", "''") + "')");
                 result = 1;
             }
             catch (Exception)

@@ -162,6 +162,8 @@ namespace Kutuphane.Formlar
         private void TabloGridView_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             #region Hücre İçinde Olabilicek Hataları Düzelt
+            // Under Mono a row being added still counts as the grid's new row here and reads empty until its DataRowView is committed.
+            (veriTablosu.TabloGridView.CurrentRow?.DataBoundItem as DataRowView)?.EndEdit();
             // Eğer geçerli hücre null ise veya hücrenin değeri null ise duzenleyemeyi iptal et
             if (veriTablosu.TabloGridView.CurrentCell == null || veriTablosu.TabloGridView.CurrentCell.Value == null || string.IsNullOrEmpty(veriTablosu.TabloGridView.CurrentCell.Value.ToString().Trim()))
             {
@@ -301,6 +303,7 @@ namespace Kutuphane.Formlar
                 return;
             }
 
+            Sayfa istenenSayfa = SeciliSayfa;
             PanelDugmeleriniAyarla();
             RaflariGoster();
 
@@ -311,7 +314,8 @@ namespace Kutuphane.Formlar
 
             // Seçili Sayfayı getiriyoruz
             UiPanelDugmesi tiklananDugme;
-            switch (SeciliSayfa)
+            // Taken before PanelDugmeleriniAyarla, which sets SeciliSayfa to Dolap.
+            switch (istenenSayfa)
             {
                 case Sayfa.Dolap:
                     tiklananDugme = btnDolap;

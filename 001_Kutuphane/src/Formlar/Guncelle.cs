@@ -10,7 +10,7 @@ namespace Kutuphane.Formlar;
 public partial class Guncelle : Form
 {
     private readonly string _destPath = Path.GetTempPath() + "tktguncel.exe";
-    private readonly string _guncelDosya = "http://www.updates.example/indir/tktguncel.exe";
+    private readonly string _guncelDosya = System.Configuration.ConfigurationManager.AppSettings["GuncellemeAdresi"] ?? "http://www.updates.example/indir/tktguncel.exe";
 
     private string _dosyaAdi;
 

@@ -90,7 +90,7 @@ namespace Kutuphane.Formlar
                 // Example: a due date three days before today gives 3 days, and with a daily fee
                 // of 2.50 the fee is 7.50.
                 var kalan = (DateTime.Today - sonTarih);
-                if (kalan.TotalDays > 1)
+                if (kalan.TotalDays > 0)
                 {
                     lblPara.Text += "   " + kalan.TotalDays.ToString() + " gün gecikti!";
                     if (Settings.Default.GunlukGecikmeOlsun)
@@ -147,7 +147,7 @@ namespace Kutuphane.Formlar
                 Kitap kitap = new Kitap().GetById(emanet.Kitap.Id);
                 // Matched by display text, so renaming the "Kayıp" item stops lost books from
                 // being marked.
-                kitap.KitapDurum = ((cmbHasarDurum.Text == "Kayıp") ? WebApi.Entities.Kitap.KitapDurumu.Kayip : WebApi.Entities.Kitap.KitapDurumu.Normal);
+                kitap.KitapDurum = ((cmbHasarDurum.Text == "Kayıp") ? WebApi.Entities.Kitap.KitapDurumu.Kayip : WebApi.Entities.Kitap.KitapDurumu.Kutuphane);
                 kitap.Update();
                 // The grid is patched in place only when it is showing loans; other views are left
                 // unchanged.

@@ -474,7 +474,7 @@ namespace Kutuphane.Formlar
                         Kullanici = Kullanici.AktifKullanici
                     }.Add();
 
-                    kitap.KitapDurum = Kitap.KitapDurumu.VerildiKirmadan;
+                    kitap.KitapDurum = Kitap.KitapDurumu.Okuyucu;
                     kitap.Update();
 
                     if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridViewSettings.DataGridOutlook.TabloTipi.Emanet &&
@@ -487,8 +487,8 @@ namespace Kutuphane.Formlar
                         row["Barkod"] = kitap.Barkod;
                         row["ISBN"] = kitap.Isbn;
                         row["Kitap"] = kitap.KitapAdi;
-                        row["Yazar"] = kitap.Yazar;
-                        row["Yayınevi"] = kitap.Yayinevi;
+                        row["Yazar"] = kitap.Yazar?.Ad;
+                        row["Yayınevi"] = kitap.Yayinevi?.Ad;
                         row["Basım Yılı"] = kitap.BasimYili;
                         row["Sayfa Sayısı"] = kitap.SayfaSayisi;
                         row["Kitap Türü"] = String.Join(",", kitap.GetTurler());
@@ -497,7 +497,7 @@ namespace Kutuphane.Formlar
                         row["Üye Gruplandırma"] = _uye.OzelAlan;
                         row["Adı"] = _uye.Adi;
                         row["Soyadı"] = _uye.Soyadi;
-                        row["Sınıfı"] = _uye.Sinif;
+                        row["Sınıfı"] = _uye.Sinif?.Ad;
                         row["Numara"] = _uye.Numarasi;
                         // Dates are written as yyyy-MM-dd with the invariant culture, so the text
                         // does not depend on the machine's regional settings.

@@ -52,8 +52,7 @@ namespace Kutuphane.Presenters
             view.Sifre = string.Empty;
             Kullanici.AktifKullanici = view.SeciliKullanici;
 
-            InternetVt vt = new InternetVt();
-            vt.EkleSilGuncelle("INSERT INTO giris (programkod) values ('" + Utils.GetProgramKodu() + "')");
+            InternetDatabase.Write("INSERT INTO giris (programkod) values ('" + Utils.GetProgramKodu() + "')");
 
             return GirisSonucu.Basarili;
         }
@@ -173,6 +172,12 @@ namespace Kutuphane.Presenters
 
         public void SunucuAyarlariniSifirla()
         {
+            Settings.Default.WebApiAdresi = string.Empty;
+            Settings.Default.WebApiSunucusuMu = false;
+            Settings.Default.ServerPortu = Convert.ToInt32(Settings.Default.Properties[nameof(Settings.ServerPortu)].DefaultValue);
+            Settings.Default.Save();
+            view.BaglanilacakSunucuAdresi = string.Empty;
+            SunucuyuYenidenBaslat();
         }
 
         public void SunucuyuYenidenBaslat()

@@ -116,6 +116,12 @@ namespace Kutuphane.Siniflar
         public static void DgDurumlariDegistir(DataGridView dg, string dosyaAdi)
         {
             int dosyaID = DosyaVarMi(dosyaAdi);
+            //Daha önce kaydedilmemiş tablonun durumu da eklenir, yoksa hiç kaydedilmez
+            if (dosyaID == -1)
+            {
+                DataGridDurumlar.Add(new DataGridDurum { Ad = dosyaAdi, Sutunlar = new List<DataGridSutunDurum>() });
+                dosyaID = DataGridDurumlar.Count - 1;
+            }
             if (dosyaID != -1)
             {
                 DataGridDurum dosyaDg = DataGridDurumlar[dosyaID];
@@ -164,7 +170,7 @@ namespace Kutuphane.Siniflar
                     continue;
                 }
 
-                string[] dosyaAdi = txt.Split("\\".ToCharArray());
+                string[] dosyaAdi = txt.Split("\\/".ToCharArray());
                 string ad = dosyaAdi[dosyaAdi.Length - 1];
 
                 if (DataGridAyarYoneticisi.DosyaAdlari.Contains(ad.Replace(".json", string.Empty).Replace("Tablo_", string.Empty)))

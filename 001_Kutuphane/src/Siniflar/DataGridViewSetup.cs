@@ -1,6 +1,5 @@
 using ComponentFactory.Krypton.Navigator;
 using GenericParser;
-using Kutuphane.Forms;
 using Kutuphane.Properties;
 using System.Windows.Forms;
 

@@ -49,7 +49,7 @@ namespace Kutuphane.Siniflar
                 throw new ArgumentNullException(nameof(controls));
             }
 
-            foreach (Control control in controls)
+            foreach (Control control in new System.Collections.ArrayList(controls))
             {
                 if (ErrorProvider.GetError(control).Length > 0)
                 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text;
-using Kutuphane.Forms;
 
 namespace Kutuphane.Siniflar
 {
@@ -65,7 +64,7 @@ namespace Kutuphane.Siniflar
 
                     if (filterCount != 1)
                     {
-                        string mantiksalOperator = (filtre.MantiksalIslem == MantiksalIslemler.VE) ? "AND" : "OR";
+                        string mantiksalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR";
                         sql.Append($" {mantiksalOperator} ");
                     }
                     sql.Append($"[{filtre.Alan}] {filtre.SqlOperatorveDeger}");
@@ -100,15 +99,15 @@ namespace Kutuphane.Siniflar
                         {
                             if (pair.Value)
                             {
-                                string valStr = (filtre.TamKelime) ? $"'{filtre.Deger}'" : $"'%{filtre.Deger}%'";
+                                string valStr = (filtre.TamKelime) ? $"'{filtre.Deger?.Replace("'", "''")}'" : $"'%{filtre.Deger?.Replace("'", "''")}%'";
                                 filterStr += $"CONVERT([{pair.Key}], System.String) Like {valStr} OR ";
                             }
 
                         }
                         if (!string.IsNullOrEmpty(filterStr))
                         {
-                            string mantiksalOperator = (filtre.MantiksalIslem == MantiksalIslemler.VE) ? "AND" : "OR";
-                            filterStr = $"({filterStr.Substring(0, filterStr.Length - 4)}) {mantiksalOperator} ";
+                            string mantiksalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR";
+                            filterStr = $"{(filtre.Tersi ? "NOT " : "")}({filterStr.Substring(0, filterStr.Length - 4)}) {mantiksalOperator} ";
                             sb.Append(filterStr);
                         }
                     }
@@ -120,9 +119,9 @@ namespace Kutuphane.Siniflar
                             continue;
                         }
                         string valStr = filtre.TamKelime ? filtre.Deger : $"%{filtre.Deger}%";
-                        string logicalOperator = (filtre.MantiksalIslem == MantiksalIslemler.VE) ? "AND" : "OR ";
+                        string logicalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR ";
                         string tersi = (filtre.Tersi) ? " NOT" : "";
-                        string filterStr = $"[{filtre.Alan}] {tersi} {filtre.SqlOperatorveDeger} {logicalOperator} ";
+                        string filterStr = $"{tersi} ([{filtre.Alan}] {filtre.SqlOperatorveDeger}) {logicalOperator} ";
                         sb.Append(filterStr);
                     }
                 }

@@ -1,0 +1,6 @@
+namespace Kutuphane.Views
+{
+    public interface IKitapView
+    {
+    }
+}
