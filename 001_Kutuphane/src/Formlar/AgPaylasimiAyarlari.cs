@@ -42,14 +42,7 @@ namespace Kutuphane.Formlar
 
         public AgPaylasimiAyarlari()
         {
-            Text = Sabit.ProgramBasligi + " Ağ Paylaşımı Ayarları";
-            Icon = Sabit._Icon;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Font = new Font("Segoe UI", 9F);
+            Sabit.DiyalogHazirla(this, Sabit.ProgramBasligi + " Ağ Paylaşımı Ayarları");
 
             var btnYukari = new Button { Text = "Yukarı", AutoSize = true };
             var btnAsagi = new Button { Text = "Aşağı", AutoSize = true };

@@ -30,14 +30,7 @@ namespace Kutuphane.Formlar
 
         public GeriBildirim(string konu, bool programBilgisi, bool kurumBilgisi, bool kullaniciBilgisi, bool sistemBilgisi)
         {
-            Text = Sabit.ProgramBasligi + " Geri Bildirim";
-            Icon = Sabit._Icon;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Font = new Font("Segoe UI", 9F);
+            Sabit.DiyalogHazirla(this, Sabit.ProgramBasligi + " Geri Bildirim");
 
             TxtKonu.Text = konu;
             ChkProgramBilgisi.Checked = programBilgisi;

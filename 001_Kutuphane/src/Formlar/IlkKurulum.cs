@@ -24,14 +24,7 @@ namespace Kutuphane.Formlar
 
         public IlkKurulum()
         {
-            Text = Sabit.ProgramBasligi + " İlk Kurulum";
-            Icon = Sabit._Icon;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Font = new Font("Segoe UI", 9F);
+            Sabit.DiyalogHazirla(this, Sabit.ProgramBasligi + " İlk Kurulum");
 
             var tablo = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, Padding = new Padding(10) };
             tablo.Controls.Add(new Label { Text = "Programı kullanmaya başlamak için kurumunuzu ve yönetici kullanıcıyı girin.", AutoSize = true, MaximumSize = new Size(420, 0) }, 0, 0);

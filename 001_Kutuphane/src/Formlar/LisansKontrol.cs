@@ -19,14 +19,7 @@ namespace Kutuphane.Formlar
 
         public LisansKontrol()
         {
-            Text = Sabit.ProgramBasligi + " Lisans";
-            Icon = Sabit._Icon;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            AutoSize = true;
-            AutoSizeMode = AutoSizeMode.GrowAndShrink;
-            Font = new Font("Segoe UI", 9F);
+            Sabit.DiyalogHazirla(this, Sabit.ProgramBasligi + " Lisans");
 
             var akis = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, AutoSize = true, Padding = new Padding(10) };
             akis.Controls.Add(new Label { Text = "Program Kodu: " + (Utils.GetProgramKodu() ?? "-"), AutoSize = true, Font = new Font("Segoe UI", 11F, FontStyle.Bold) });

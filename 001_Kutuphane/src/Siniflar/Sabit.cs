@@ -45,5 +45,20 @@ namespace Kutuphane.Siniflar
         public static Icon _Icon { get; set; } = SystemIcons.Application;
 
         public static string ProgramBasligi { get; set; } = "Kütüphane Takip Programı";
+
+        /// <summary>
+        /// Gives a small dialog built in code the program's title, icon and fixed, self-sizing look.
+        /// </summary>
+        public static void DiyalogHazirla(Form form, string baslik)
+        {
+            form.Text = baslik;
+            form.Icon = _Icon;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.MaximizeBox = form.MinimizeBox = false;
+            form.StartPosition = FormStartPosition.CenterScreen;
+            form.AutoSize = true;
+            form.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            form.Font = new Font("Segoe UI", 9F);
+        }
     }
 }
