@@ -530,6 +530,26 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void KaydedilenAyarlarYenidenOkununcaKendiDegerleriniVerir()
+        {
+            try
+            {
+                Settings.Default.TamEkran = true;
+                Settings.Default.Save();
+                Settings.Default.Reload();
+                Assert.Equal("-1", Settings.Default.VarsayilanKullanici);
+                Assert.Equal("Kütüphane Takip Programı", Settings.Default.ProgramBasligi);
+                Assert.True(Settings.Default.TamEkran);
+                Assert.Equal(_f.SunucuPortu, Settings.Default.ServerPortu);
+            }
+            finally
+            {
+                Settings.Default.TamEkran = false;
+                Settings.Default.Save();
+            }
+        }
+
+        [Fact]
         public void SutunEslestirmesiBaglananSutunuOkurBaglanmayaniBosBirakir()
         {
             var gorunum = new SahteGorunum { AktarilacakVeriTipi = "DOLAP-RAF", Tablo = new DataTable() };

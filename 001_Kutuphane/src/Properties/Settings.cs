@@ -8,6 +8,16 @@ namespace Kutuphane.Properties
     {
         public static Settings Default { get; } = (Settings)Synchronized(new Settings());
 
+        /// <summary>
+        /// Saves every setting with its own text: Mono's provider writes a value still at its default
+        /// as empty text, which reads back as "", so each value is marked as set first.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsPropertyValue deger in PropertyValues) deger.PropertyValue = deger.PropertyValue;
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("True")]
         public bool Aktif { get => (bool)this[nameof(Aktif)]; set => this[nameof(Aktif)] = value; }
