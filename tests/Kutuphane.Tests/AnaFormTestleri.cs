@@ -407,6 +407,25 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void SagTikMenusundenSilinenKitapListedenCikarVeToplamGuncellenir()
+        {
+            foreach (string ad in new[] { "Bit Pazarı", "Silinecek İki" })
+                new Kitap { KitapAdi = ad, KayitTarihi = DateTime.Today, Raf = new Raf { Id = -1 }, Yazar = Veri.Kitap.Yazar, Yayinevi = Veri.Kitap.Yayinevi, Kullanici = Kullanici.AktifKullanici }.Add();
+            AnaFormla(ana =>
+            {
+                SayfaAc(ana, "btnNavKitaplar");
+                ContextMenuStrip menu = SagTikla(Satir("Adı", "Bit Pazarı"));
+                AcilanPencereler(() => Oge(menu, "Sil").PerformClick(),
+                    form => form.Controls.OfType<Button>().Single(x => x.Text == "Yes").PerformClick());
+
+                List<string> kalan = new Kitap().Get().Select(x => x.Id.ToString()).OrderBy(x => x).ToList();
+                Assert.Equal(kalan, Sutun("ID").OrderBy(x => x));
+                Assert.DoesNotContain("Bit Pazarı", Sutun("Adı"));
+                Assert.Equal("Toplam: " + kalan.Count, Alan<ToolStripStatusLabel>(ana, "tsToplam").Text);
+            });
+        }
+
+        [Fact]
         public void SeritKitapVeUyeMenuleriSeciliKayitlarlaCalisir()
         {
             AnaFormla(ana =>

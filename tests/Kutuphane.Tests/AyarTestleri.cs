@@ -280,7 +280,9 @@ namespace Kutuphane.Tests
                     Assert.Equal(Alan<UiPanelDugmesi>(duzenle, "btn" + sayfa.Key).Ad, _f.UI(() => duzenle.Text).Substring(9));
 
                     _f.UI(() => HucreyeYaz(grid, null, "Deneme " + sayfa.Key));
+                    _f.UI(() => HucreyeYaz(grid, null, "İkinci " + sayfa.Key));
                     Assert.Contains("Deneme " + sayfa.Key, Adlar(sql));
+                    Assert.Contains("İkinci " + sayfa.Key, Adlar(sql));
                     string id = Adlar("SELECT id FROM " + sayfa.Value + " WHERE ad='Deneme " + sayfa.Key + "'").Single();
 
                     _f.UI(() => HucreyeYaz(grid, SatirNo(grid, id), "Yeni ad " + sayfa.Key));
@@ -302,6 +304,7 @@ namespace Kutuphane.Tests
                     });
                     Assert.DoesNotContain("Yeni ad " + sayfa.Key, Adlar(sql));
                     Assert.Equal(sayi - 1, Adlar(sql).Count);
+                    Assert.DoesNotContain(_f.UI(() => grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value?.ToString()).ToList()), x => x == "Yeni ad " + sayfa.Key);
                 }
                 finally
                 {

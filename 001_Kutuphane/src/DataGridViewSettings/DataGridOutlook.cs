@@ -455,10 +455,10 @@ namespace Kutuphane.DataGridViewSettings
                     default:
                         break;
                 }
-                // Removing the first selected row shrinks the selection by one each time, so the
-                // count is captured before the loop.
-                sayi = this.Grid.SelectedRows.Count;
-                for (int i = 0; i < sayi; i++) this.Grid.Rows.RemoveAt(this.Grid.SelectedRows[0].Index);
+                // The deleted records' rows leave the bound table, so the grid and the count follow.
+                foreach (DataGridViewRow satir in this.Grid.SelectedRows.Cast<DataGridViewRow>().ToList())
+                    AnaForm.SayfaYoneticisi.Table.Rows.Remove(((System.Data.DataRowView)satir.DataBoundItem).Row);
+                AnaForm.SayfaYoneticisi.SayfayiGuncelle();
             }
 
         }

@@ -144,7 +144,7 @@ namespace Kutuphane.Formlar
                 }
 
                 // Gridview tablosundan o satırı siliyoruz.
-                veriTablosu.TabloGridView.Rows.RemoveAt(item.Key);
+                veriTablosu.Tablo.Rows.RemoveAt(item.Key);
             }
 
             // Değişiklik bilgisini gösteriyoruz.
@@ -163,7 +163,9 @@ namespace Kutuphane.Formlar
         {
             #region Hücre İçinde Olabilicek Hataları Düzelt
             // Under Mono a row being added still counts as the grid's new row here and reads empty until its DataRowView is committed.
-            (veriTablosu.TabloGridView.CurrentRow?.DataBoundItem as DataRowView)?.EndEdit();
+            DataRowView satir = veriTablosu.TabloGridView.CurrentRow?.DataBoundItem as DataRowView;
+            bool monoYeniSatir = satir?.IsNew == true && Type.GetType("Mono.Runtime") != null;
+            satir?.EndEdit();
             // Eğer geçerli hücre null ise veya hücrenin değeri null ise duzenleyemeyi iptal et
             if (veriTablosu.TabloGridView.CurrentCell == null || veriTablosu.TabloGridView.CurrentCell.Value == null || string.IsNullOrEmpty(veriTablosu.TabloGridView.CurrentCell.Value.ToString().Trim()))
             {
@@ -173,7 +175,7 @@ namespace Kutuphane.Formlar
             #endregion
             #region Yeni Satır İse Veri Tabanına Ekliyoruz
             // 'No' değeri boş ise satır yeni eklenmiştir; kaydı ekleyip dönen id değerini 'No' hücresine yazıyoruz
-            if (veriTablosu.TabloGridView.Columns.Contains("No") && veriTablosu.TabloGridView.CurrentRow.Cells["No"].Value is DBNull)
+            if (veriTablosu.TabloGridView.Columns.Contains("No") && veriTablosu.TabloGridView.CurrentRow.Cells["No"].Value is null or DBNull)
             {
                 // This value is kept only if SeciliSayfa matches no case.
                 int yeniId = int.MinValue;
@@ -200,6 +202,16 @@ namespace Kutuphane.Formlar
                         break;
                 }
                 veriTablosu.TabloGridView.CurrentRow.Cells["No"].Value = yeniId;
+                // Mono's DataView reports the committed row as added once more, which leaves the grid a
+                // row with no record in place of its new row: the rows are read again and the next new
+                // row is added to the view.
+                if (monoYeniSatir)
+                {
+                    veriTablosu.TabloGridView.AllowUserToAddRows = false;
+                    ((CurrencyManager)veriTablosu.TabloGridView.BindingContext[veriTablosu.TabloGridView.DataSource]).Refresh();
+                    veriTablosu.TabloGridView.AllowUserToAddRows = true;
+                    veriTablosu.Tablo.DefaultView.AddNew();
+                }
             }
             #endregion
             #region Yine Aynı Verilere İzin Verilmemesini Sağlıyoruz
@@ -231,30 +243,35 @@ namespace Kutuphane.Formlar
             {
                 case Sayfa.Dolap:
                     Dolap dolap = new Dolap().GetById(id);
+                    if (dolap == null) break;
                     dolap.Ad = yeniAd;
                     dolap.Update();
                     break;
 
                 case Sayfa.Sinif:
                     Sinif sinif = new Sinif().GetById(id);
+                    if (sinif == null) break;
                     sinif.Ad = yeniAd;
                     sinif.Update();
                     break;
 
                 case Sayfa.Tur:
                     Tur tur = new Tur().GetById(id);
+                    if (tur == null) break;
                     tur.Ad = yeniAd;
                     tur.Update();
                     break;
 
                 case Sayfa.Yazar:
                     Yazar yazar = new Yazar().GetById(id);
+                    if (yazar == null) break;
                     yazar.Ad = yeniAd;
                     yazar.Update();
                     break;
 
                 case Sayfa.Yayinevi:
                     Yayinevi yayinevi = new Yayinevi().GetById(id);
+                    if (yayinevi == null) break;
                     yayinevi.Ad = yeniAd;
                     yayinevi.Update();
                     break;
