@@ -594,7 +594,7 @@ namespace Kutuphane
 
         private void rbBtnFiltreListesiniGoster_Click(object sender, EventArgs e)
         {
-            Navigator.Visible = true;
+            Navigator.Visible = splitter1.Visible = true;
             rbBtnNavigasyonuGizle.Checked = false;
             Navigator.SelectedPage = PageFilters;
         }
@@ -633,6 +633,7 @@ namespace Kutuphane
             {
                 sihirbaz.ShowDialog();
             }
+            SayfaYoneticisi.SayfayiYukle();
         }
         #endregion
 

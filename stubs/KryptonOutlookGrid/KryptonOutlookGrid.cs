@@ -321,7 +321,7 @@ namespace JDHSoftware.Krypton.Toolkit.KryptonOutlookGrid
             for (int i = groupCollection.Count - 1; i >= 0; i--)
             {
                 IOutlookGridGroup group = groupCollection[i];
-                if (group.Column != null && group.Column.DataGridView == this)
+                if (group.Column != null && Columns.Contains(group.Column))
                 {
                     continue;
                 }

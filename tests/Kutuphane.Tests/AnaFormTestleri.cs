@@ -318,7 +318,7 @@ namespace Kutuphane.Tests
                 var deger = Alan<KryptonRibbonGroupComboBox>(ana, "kryptonRibbonGroupComboBox1");
                 sutun.SelectedItem = "Sınıfı";
                 islem.SelectedItem = "Eşittir";
-                // A filter's VE/VEYA joins it with the next one.
+                // A filter's VE/VEYA joins it with the filters before it.
                 Alan<KryptonRibbonGroupRadioButton>(ana, "rbRdbVeya").Checked = true;
                 deger.Text = "2-A";
                 Dugme(ana, "rbBtnFiltreEkle").PerformClick();
@@ -365,6 +365,66 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void VeyaIleEklenenFiltreOncekilerleBirlesir()
+        {
+            AnaFormla(ana =>
+            {
+                SayfaAc(ana, "btnNavKitaplar");
+                var deger = Alan<KryptonRibbonGroupComboBox>(ana, "kryptonRibbonGroupComboBox1");
+                Alan<KryptonRibbonGroupComboBox>(ana, "rbCmbSutun").SelectedItem = "Adı";
+                Alan<KryptonRibbonGroupComboBox>(ana, "rbCmbIslem").SelectedItem = "Eşittir";
+                deger.Text = "Çalıkuşu";
+                Dugme(ana, "rbBtnFiltreEkle").PerformClick();
+                Alan<KryptonRibbonGroupRadioButton>(ana, "rbRdbVeya").Checked = true;
+                deger.Text = "İnce Memed";
+                Dugme(ana, "rbBtnFiltreEkle").PerformClick();
+
+                Assert.Equal(new[] { "Çalıkuşu", "İnce Memed" }, Sutun("Adı").Distinct().OrderBy(x => x));
+                Assert.StartsWith("VEYA ", Alan<ListView>(ana, "navLstFilter").Items[1].Text);
+            });
+        }
+
+        [Fact]
+        public void UygulanamayanFiltreSayfadaEtkinKalmaz()
+        {
+            AnaFormla(ana =>
+            {
+                SayfaAc(ana, "btnNavKitaplar");
+                Alan<KryptonRibbonGroupComboBox>(ana, "rbCmbSutun").SelectedItem = "ID";
+                Alan<KryptonRibbonGroupComboBox>(ana, "rbCmbIslem").SelectedItem = ">";
+                Alan<KryptonRibbonGroupComboBox>(ana, "kryptonRibbonGroupComboBox1").Text = "abc";
+                Dugme(ana, "rbBtnFiltreEkle").PerformClick();
+                Assert.StartsWith("Filtre uygulanamadı", _f.SonMesaj.Item1);
+                Assert.Empty(Yonetici.DataGridOutlook.SeciliSayfa.Filtreler);
+
+                // A later quick search is applied on its own.
+                _f.MesajlariTemizle();
+                Alan<KryptonRibbonGroupTextBox>(ana, "rbTxtArama").Text = "memed";
+                Dugme(ana, "rbBtnHemenAra").PerformClick();
+                Assert.Null(_f.SonMesaj);
+                Assert.All(Sutun("Adı"), x => Assert.Equal("İnce Memed", x));
+            });
+        }
+
+        [Fact]
+        public void BosSayfadanAcilanTarihliListeTarihSecicileriniGosterir()
+        {
+            AnaFormla(ana =>
+            {
+                DataGridOutlook liste = Yonetici.DataGridOutlook;
+                liste.BaslangicTarihi = liste.BitisTarihi = new DateTime(2024, 3, 4);
+                // A page without rows shows the "no rows" panel in place of the whole list.
+                liste.Visible = false;
+                Alan<Control>(ana, "BosDataGrid").Visible = true;
+
+                SayfaAc(ana, "btnNavListe1"); // Üyelerdeki kitaplar, empty in this range
+                Assert.Empty(Sutun("ID"));
+                Assert.True(liste.Visible);
+                Assert.True(liste.dtTarihBaslangic.Visible && liste.dtTarihBitis.Visible);
+            });
+        }
+
+        [Fact]
         public void SutunaGoreDogalSiraylaGruplanir()
         {
             AnaFormla(ana =>
@@ -375,6 +435,10 @@ namespace Kutuphane.Tests
                 Assert.IsType<OutlookGridAlphaNumericGroup>(grid.GroupCollection[0]);
                 List<string> siniflar = Sutun("Sınıfı").Where(x => x == "2-A" || x == "9-B" || x == "10-A").ToList();
                 Assert.Equal(new[] { "2-A", "9-B", "10-A" }, siniflar);
+
+                // The grouping stays with the page whose column it is.
+                SayfaAc(ana, "btnNavKitaplar");
+                Assert.Empty(grid.GroupCollection);
             });
         }
 
@@ -495,6 +559,7 @@ namespace Kutuphane.Tests
                 Dugme(ana, "rbBtnFiltreListesiniGoster").PerformClick();
                 Assert.Same(Alan<KryptonPage>(ana, "PageFilters"), Alan<KryptonNavigator>(ana, "Navigator").SelectedPage);
                 Assert.True(Alan<KryptonNavigator>(ana, "Navigator").Visible);
+                Assert.True(Alan<Splitter>(ana, "splitter1").Visible);
             });
         }
 
@@ -672,8 +737,9 @@ namespace Kutuphane.Tests
             sayfa.Filtreler = new ObservableCollection<Filtre>();
             Assert.Equal(string.Empty, sayfa.GetFilterString());
 
-            sayfa.Filtreler.Add(new Filtre { Aktif = true, AramaFiltresiMi = true, Alan = "", Deger = "O'N", MantiksalIslem = Filtre.MantiksalIslemler.Veya });
-            sayfa.Filtreler.Add(new Filtre { Aktif = true, Alan = "Yazar", Islem = Filtre.Islemler.Esittir, Deger = "5", Tersi = true });
+            // Each filter's VE/VEYA joins it with the filters before it; the first one's is not used.
+            sayfa.Filtreler.Add(new Filtre { Aktif = true, AramaFiltresiMi = true, Alan = "", Deger = "O'N" });
+            sayfa.Filtreler.Add(new Filtre { Aktif = true, Alan = "Yazar", Islem = Filtre.Islemler.Esittir, Deger = "5", Tersi = true, MantiksalIslem = Filtre.MantiksalIslemler.Veya });
             sayfa.Filtreler.Add(new Filtre { Aktif = false, Alan = "Adı", Islem = Filtre.Islemler.Icerir, Deger = "x" });
             sayfa.Filtreler.Add(new Filtre { Aktif = true, Alan = "Yok", Islem = Filtre.Islemler.Icerir, Deger = "x" });
             Assert.Equal("(CONVERT([Adı], System.String) Like '%O''N%' OR CONVERT([Yazar], System.String) Like '%O''N%') OR  NOT ([Yazar] =5)", sayfa.GetFilterString());

@@ -176,7 +176,12 @@ namespace Kutuphane.Siniflar
             };
             DuzenleyicidenAl(filtre);
             Filtreler.Add(filtre);
-            AnaForm.SayfaYoneticisi.FiltreleriUygula();
+            // Uygulanamayan filtre sayfanın filtreleri arasında kalmaz.
+            if (!AnaForm.SayfaYoneticisi.FiltreleriUygula())
+            {
+                Filtreler.Remove(filtre);
+                AnaForm.SayfaYoneticisi.FiltreleriUygula();
+            }
         }
 
         /// <summary>
@@ -306,7 +311,7 @@ namespace Kutuphane.Siniflar
             {
                 foreach (Filtre filtre in Filtreler)
                 {
-                    string baglac = _lstFiltre.Items.Count == 0 ? string.Empty : (Filtreler[_lstFiltre.Items.Count - 1].MantiksalIslem == Filtre.MantiksalIslemler.Ve ? "VE " : "VEYA ");
+                    string baglac = _lstFiltre.Items.Count == 0 ? string.Empty : (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve ? "VE " : "VEYA ");
                     _lstFiltre.Items.Add(new ListViewItem(baglac + filtre.FiltreAciklamasi, filtre.Aktif ? 1 : 0) { Tag = filtre });
                 }
             }

@@ -107,7 +107,7 @@ namespace Kutuphane.Siniflar
                         if (!string.IsNullOrEmpty(filterStr))
                         {
                             string mantiksalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR";
-                            filterStr = $"{(filtre.Tersi ? "NOT " : "")}({filterStr.Substring(0, filterStr.Length - 4)}) {mantiksalOperator} ";
+                            filterStr = $"{(sb.Length > 0 ? $" {mantiksalOperator} " : "")}{(filtre.Tersi ? "NOT " : "")}({filterStr.Substring(0, filterStr.Length - 4)})";
                             sb.Append(filterStr);
                         }
                     }
@@ -121,26 +121,14 @@ namespace Kutuphane.Siniflar
                         string valStr = filtre.TamKelime ? filtre.Deger : $"%{filtre.Deger}%";
                         string logicalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR ";
                         string tersi = (filtre.Tersi) ? " NOT" : "";
-                        string filterStr = $"{tersi} ([{filtre.Alan}] {filtre.SqlOperatorveDeger}) {logicalOperator} ";
+                        string filterStr = $"{(sb.Length > 0 ? $" {logicalOperator}" : "")}{tersi} ([{filtre.Alan}] {filtre.SqlOperatorveDeger})";
                         sb.Append(filterStr);
                     }
                 }
             }
 
-            if (string.IsNullOrEmpty(sb.ToString()))
-            {
-                return string.Empty;
-            }
-
-            //son karakterlerin uzunluğu. Bunları aşağıda kullnıyorum. Hangisi son ekleniyorsa ordan başlıyorum.
-            int trimLength = 4;
-
-            if (sb.ToString().LastIndexOf("AND", StringComparison.Ordinal) > sb.ToString().LastIndexOf("OR", StringComparison.Ordinal))
-            {
-                trimLength = 5;
-            }
-
-            return sb.ToString().Substring(0, sb.ToString().Length - trimLength);
+            //Her filtre kendi mantıksal işlemiyle öncekilere bağlanır (ilk filtre hariç), GetSQL'deki gibi.
+            return sb.ToString();
         }
 
         public static Sayfa StringToPage(string strSayfa)

@@ -138,7 +138,7 @@ namespace Kutuphane.Siniflar
                 DataGridOutlook.backgroundWorker.RunWorkerAsync();
             }
 
-            bool bos = Table.Rows.Count == 0 && !DataGridOutlook.TarihAraligiSecilebilir;
+            bool bos = Table.Rows.Count == 0 && !sayfa.Value.Contains("@BaslangicTarihi");
             if (bos)
             {
                 BosSayfayiYaz();
@@ -150,13 +150,15 @@ namespace Kutuphane.Siniflar
         }
 
         /// <summary>
-        /// Seçili sayfanın filtrelerini tabloya uygular ve sayıları yazar.
+        /// Seçili sayfanın filtrelerini tabloya uygular ve sayıları yazar; filtreler
+        /// uygulanamazsa false döner.
         /// </summary>
-        public void FiltreleriUygula()
+        public bool FiltreleriUygula()
         {
             Sayfa sayfa = DataGridOutlook.SeciliSayfa;
-            if (sayfa == null || Table == null) return;
+            if (sayfa == null || Table == null) return true;
 
+            bool uygulandi = true;
             try
             {
                 Table.DefaultView.RowFilter = sayfa.GetFilterString();
@@ -165,6 +167,7 @@ namespace Kutuphane.Siniflar
             {
                 Table.DefaultView.RowFilter = string.Empty;
                 Sabit.MesajGoster("Filtre uygulanamadı: " + e.Message, Sabit.MesajTipi.Uyari);
+                uygulandi = false;
             }
 
             _tsToplam.Text = "Toplam: " + Table.DefaultView.Count;
@@ -175,6 +178,7 @@ namespace Kutuphane.Siniflar
                 _tsFiltre.Text = sayfa.Filtreler.Count > 0 ? "Filtreler devre dışı" : string.Empty;
 
             FiltrelerUygulandi?.Invoke(this, EventArgs.Empty);
+            return uygulandi;
         }
 
         /// <summary>
