@@ -525,6 +525,7 @@ namespace Kutuphane
             if (_oturumKapatiliyor)
             {
                 Kullanici.AktifKullanici = null;
+                _girisForm.KullaniciAdlariniDoldur();
                 _girisForm.Show();
                 return;
             }

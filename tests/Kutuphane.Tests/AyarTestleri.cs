@@ -512,6 +512,34 @@ namespace Kutuphane.Tests
                 Kapat(form);
             }
         }
+
+        [Fact]
+        public void YeniKullaniciSeciliKullaniciyiDegistirmedenEklenir()
+        {
+            KullaniciIslemleri form = Ac(() => new KullaniciIslemleri());
+            try
+            {
+                // Zeynep is listed after the admin, so her selection is not the list's first row.
+                _f.UI(() =>
+                {
+                    foreach (string ad in new[] { "Zeynep", "Mehmet" })
+                    {
+                        Alan<Button>(form, "btnYeni").PerformClick();
+                        Alan<TextBox>(form, "txtAd").Text = ad;
+                        Alan<TextBox>(form, "txtSifre").Text = "gizli";
+                        Alan<Button>(form, "btnKaydet").PerformClick();
+                    }
+                });
+                Assert.Equal(ProgramFixture.AdminAdi, new Kullanici().GetById(Kullanici.AktifKullanici.Id).Ad);
+                Assert.Single(new Kullanici().Get(), x => x.Ad == "Zeynep");
+                Assert.Single(new Kullanici().Get(), x => x.Ad == "Mehmet");
+            }
+            finally
+            {
+                foreach (Kullanici kullanici in new Kullanici().Get().Where(x => x.Id != Kullanici.AktifKullanici.Id && (x.Ad == "Zeynep" || x.Ad == "Mehmet"))) kullanici.Delete();
+                Kapat(form);
+            }
+        }
         #endregion
 
         #region Kurallar

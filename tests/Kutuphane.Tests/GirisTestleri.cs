@@ -197,6 +197,56 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void ReddedilenSunucuAdresindenSonraProgramSunucusunaUlasir()
+        {
+            Giris giris = GirisiAc();
+            var dugme = (KryptonCheckButton)Kontrol(giris, "btnSunucuyaBaglan");
+            _f.UI(() =>
+            {
+                giris.BaglanilacakSunucuAdresi = "127.0.0.1:" + ProgramFixture.BosPort();
+                dugme.PerformClick();
+                Assert.Equal("Bağlan", dugme.Text);
+                giris.Close();
+            });
+            Assert.Equal($"http://localhost:{_f.SunucuPortu}/", WebApi.Program.ConnectedAddress);
+            Assert.Contains(new Kullanici().Get(), k => k.Ad == ProgramFixture.AdminAdi);
+        }
+
+        [Fact]
+        public void OturumKapatilmadanEklenenKullaniciSonraGirer()
+        {
+            Giris giris = GirisiAc();
+            _f.UI(() =>
+            {
+                giris.Sifre = ProgramFixture.AdminSifresi;
+                ((Button)Kontrol(giris, "btnGiris")).PerformClick();
+            });
+            AnaForm anaForm = _f.Bekle<AnaForm>();
+            var mehmet = new Kullanici { Ad = "Mehmet", Sifre = KullaniciIslemleri.SifreSakla("m1"), Kontrol = KullaniciIslemleri.YetkisizlikleriSakla(new Yetki[0]), KayitTarihi = DateTime.Now };
+            mehmet.Id = mehmet.Add();
+            try
+            {
+                _f.UI(() => Alan<KryptonContextMenuItem>(anaForm, "rbContextOturumuKapat").PerformClick());
+                _f.UI(() =>
+                {
+                    var kadi = (ComboBox)Kontrol(giris, "cboxKadi");
+                    kadi.SelectedItem = kadi.Items.Cast<Kullanici>().Single(k => k.Ad == "Mehmet");
+                    giris.Sifre = "m1";
+                    ((Button)Kontrol(giris, "btnGiris")).PerformClick();
+                });
+                anaForm = _f.Bekle<AnaForm>();
+                Assert.Equal("Mehmet", Kullanici.AktifKullanici.Ad);
+                _f.UI(anaForm.Dispose);
+            }
+            finally
+            {
+                mehmet.Delete();
+                Kullanici.AktifKullanici = new Kullanici().Get().Single(k => k.Ad == ProgramFixture.AdminAdi);
+                _f.UI(giris.Close);
+            }
+        }
+
+        [Fact]
         public void GeriBildirimSaticiServisineGonderilir()
         {
             Giris giris = GirisiAc();

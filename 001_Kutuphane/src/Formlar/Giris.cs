@@ -308,7 +308,7 @@ namespace Kutuphane.Formlar
                 Logger.Error("Özelleştime kontrolü sırasında hata", er);
             }
         }
-        private void KullaniciAdlariniDoldur()
+        public void KullaniciAdlariniDoldur()
         {
             try
             {

@@ -23,6 +23,8 @@ namespace Kutuphane.Formlar
         private readonly Button btnYeni = new Button { Location = new Point(185, 370), Size = new Size(95, 25), Text = "&Yeni" };
         private readonly Button btnKaydet = new Button { Location = new Point(290, 370), Size = new Size(95, 25), Text = "&Kaydet" };
         private readonly Button btnSil = new Button { Location = new Point(395, 370), Size = new Size(95, 25), Text = "&Sil" };
+        // Düzenlenen kullanıcı (yeni kullanıcıda null). Mono'da ClearSelected SelectedItem'ı her zaman boşaltmaz.
+        private Kullanici duzenlenen;
 
         public KullaniciIslemleri()
         {
@@ -42,7 +44,7 @@ namespace Kutuphane.Formlar
                 clbYetkiler.Items.Add(yetki, true);
 
             lstKullanicilar.SelectedIndexChanged += (s, e) => KullaniciGoster(lstKullanicilar.SelectedItem as Kullanici);
-            btnYeni.Click += (s, e) => lstKullanicilar.ClearSelected();
+            btnYeni.Click += (s, e) => { lstKullanicilar.ClearSelected(); KullaniciGoster(null); };
             btnKaydet.Click += btnKaydet_Click;
             btnSil.Click += btnSil_Click;
             Load += KullaniciIslemleri_Load;
@@ -94,6 +96,7 @@ namespace Kutuphane.Formlar
 
         private void KullaniciGoster(Kullanici kullanici)
         {
+            duzenlenen = kullanici;
             // Seçim yokken form yeni kullanıcı içindir: alanlar boş, bütün yetkiler verilmiş.
             txtAd.Text = kullanici?.Ad ?? string.Empty;
             txtSifre.Text = string.Empty;
@@ -105,7 +108,7 @@ namespace Kutuphane.Formlar
 
         private void btnKaydet_Click(object sender, EventArgs e)
         {
-            var seciliKullanici = lstKullanicilar.SelectedItem as Kullanici;
+            var seciliKullanici = duzenlenen;
             string ad = txtAd.Text.Trim();
             if (ad.Length == 0)
             {
@@ -136,7 +139,7 @@ namespace Kutuphane.Formlar
 
         private void btnSil_Click(object sender, EventArgs e)
         {
-            if (!(lstKullanicilar.SelectedItem is Kullanici kullanici))
+            if (!(duzenlenen is Kullanici kullanici))
                 return;
             if (kullanici.Id == Kullanici.AktifKullanici.Id)
             {

@@ -65,6 +65,7 @@ namespace Kutuphane.Presenters
                 !int.TryParse(adres[1], out _)) return false;
             string yeniSunucuAdresi = "http://" + view.BaglanilacakSunucuAdresi + "/";
             string eskiSunucuAdresi = Settings.Default.WebApiAdresi;
+            string eskiBaglantiAdresi = WebApi.Program.ConnectedAddress;
             bool eskiSunucuDurumu = Settings.Default.WebApiSunucusuMu;
 
             Settings.Default.WebApiSunucusuMu = false;
@@ -79,7 +80,7 @@ namespace Kutuphane.Presenters
                 return true;
             }
             catch (Exception e) {
-                WebApi.Program.ConnectedAddress = eskiSunucuAdresi;
+                WebApi.Program.ConnectedAddress = eskiBaglantiAdresi;
 
                 Settings.Default.WebApiSunucusuMu = eskiSunucuDurumu;
                 Settings.Default.WebApiAdresi = eskiSunucuAdresi;
@@ -98,8 +99,6 @@ namespace Kutuphane.Presenters
             Settings.Default.WebApiAdresi = string.Empty;
             Settings.Default.Save();
 
-            //Test amaçlı Kitap GetById(-1), veritabanında bu id ile kitap yok
-            _ = new Kitap().GetById(-1);
             Baslangic();
         }
 
