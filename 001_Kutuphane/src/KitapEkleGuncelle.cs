@@ -448,7 +448,8 @@ namespace Kutuphane {
                     KitapDurum = Kitap.KitapDurumu.Kutuphane,
                     Raf = new Raf() { Id = rafId },
                     Sira = uiKitapAyrinti.Sira,
-                    KayitTarihi = DateTime.Now
+                    KayitTarihi = DateTime.Now,
+                    Kullanici = Kullanici.AktifKullanici
                 };
                 kitap.SetTurler(uiKitapAyrinti.Turler);
                 Kitaplar[0] = kitap;
@@ -556,7 +557,7 @@ namespace Kutuphane {
             lblYazar.Size = new Size(pnlUst.Width - lblYazar.Left, lblYazar.Height);
         }
         private void pboxResim_Click(object sender, EventArgs e) {
-            using(var fDialog = new OpenFileDialog() { Filter = "Resim Dosyaları(*.JPG;*.PNG*.BMP;*.GIF)|*.JPG;*.PNG*.BMP;*.GIF", RestoreDirectory = true, Multiselect = false, Title = "Fotoğraf Yükle" }) {
+            using(var fDialog = new OpenFileDialog() { Filter = "Resim Dosyaları(*.JPG;*.PNG;*.BMP;*.GIF)|*.JPG;*.PNG;*.BMP;*.GIF", RestoreDirectory = true, Multiselect = false, Title = "Fotoğraf Yükle" }) {
                 if(fDialog.ShowDialog() == DialogResult.OK) {
                     pboxResim.Image = new Bitmap(fDialog.FileName);
                     pboxResim.Tag = "1";

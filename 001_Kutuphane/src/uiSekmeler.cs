@@ -18,7 +18,6 @@ namespace Kutuphane
         public uiSekmeler()
         {
             SuspendLayout();
-            int x = 0;
             foreach (var (dugme, yazi) in new[] { (AyrintiButon, "Ayrıntılar"), (OzetButon, "Özet"), (OkumaButon, "Okuma Bilgisi"), (KasaButon, "Kasa") })
             {
                 dugme.Text = yazi;
@@ -26,15 +25,30 @@ namespace Kutuphane
                 dugme.FlatAppearance.BorderSize = 0;
                 dugme.BackColor = Color.FromArgb(236, 236, 236);
                 dugme.Font = new Font("Segoe UI", 9F);
-                dugme.Location = new Point(x, 0);
                 dugme.Size = new Size(82, 30);
+                dugme.AutoSize = true;
                 dugme.TabStop = false;
+                dugme.SizeChanged += (s, e) => Yerlestir();
                 Controls.Add(dugme);
-                x += 82;
             }
             Name = "uiSekmeler";
-            Size = new Size(328, 30);
+            Yerlestir();
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// Düğmeler yazılarına göre genişler (en az 82 piksel); yan yana dizilir ve denetim
+        /// hepsini kapsar.
+        /// </summary>
+        private void Yerlestir()
+        {
+            int x = 0;
+            foreach (Control dugme in Controls)
+            {
+                dugme.Location = new Point(x, 0);
+                x += dugme.Width;
+            }
+            Size = new Size(x, 30);
         }
     }
 }

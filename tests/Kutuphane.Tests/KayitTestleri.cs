@@ -210,6 +210,24 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void KitapEkleme_EkleyenGirisYapanKullanicidir()
+        {
+            string ad = "Ekleyenli " + Ek();
+            SayfaAc("Kitaplar");
+            var form = Ac<KitapEkleGuncelle>(() => Liste.MenuYeniKayit_Click(DataGridOutlook.TabloTipi.Kitap, EventArgs.Empty));
+            _p.UI(() =>
+            {
+                var a = Alan<UiKitapEkleAyrintilar>(form, "uiKitapAyrinti");
+                a.Kitap.Text = ad;
+                a.Yazar.Text = "Reşat Nuri";
+                a.Yayinevi.Text = "İnkılap";
+                Tikla(form, "btnKEKaydet");
+            });
+            Kapat(form);
+            Assert.Equal(ProgramFixture.AdminAdi, Satir("SELECT Ekleyen FROM v_kitaplar WHERE [Adı]=@ad", "@ad", ad)[0]);
+        }
+
+        [Fact]
         public void KitapGuncelleme_BirdenCokKitapGuncellenirTekKitabinOkuyanlariGorulur()
         {
             string ek = Ek();
@@ -335,6 +353,27 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void UyeEkleme_SecilenResimKaydedilir()
+        {
+            string resim = ResimDosyasi();
+            SayfaAc("Üyeler");
+            var form = Ac<UyeEkleGuncelle>(() => Liste.MenuYeniKayit_Click(DataGridOutlook.TabloTipi.Uye, EventArgs.Empty));
+            int id = _p.UI(() =>
+            {
+                var a = Alan<UiUyeEkleAyrintilar>(form, "uiUyeEkleAyrintilar");
+                a.TxtAd.Text = "Resimli " + Ek();
+                a.TxtSoyad.Text = "Üye";
+                a.TxtSinif.Text = "6-A";
+                a.TxtNumara.Text = new Random().Next(1000000, 9999999).ToString();
+                Cagir(form, "FormYeniKitap_DragDrop", form, new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { resim }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                Tikla(form, "btnKEKaydet");
+                return form.EklenenId;
+            });
+            Kapat(form);
+            Assert.False(string.IsNullOrEmpty(new Uye().GetById(id).Resim));
+        }
+
+        [Fact]
         public void UyeGuncelleme_BirdenCokUyeninSinifiDegisir()
         {
             string ek = Ek();
@@ -451,6 +490,29 @@ namespace Kutuphane.Tests
                 DataRow satir = AnaForm.SayfaYoneticisi.Table.Rows.Cast<DataRow>().Single(r => r["Kitap"].ToString() == "Verilecek Bir " + ek);
                 Assert.Equal(("Yazar Verilecek Bir " + ek, "Mehmet " + ek, "5-B", "Hayır"), (satir["Yazar"].ToString(), satir["Adı"].ToString(), satir["Sınıfı"].ToString(), satir["Gecikti"].ToString()));
             });
+        }
+
+        [Fact]
+        public void KitapVerme_VerilenKitapListedenCikar()
+        {
+            string ek = Ek();
+            int kitap = KitapOlustur("Çalıkuşu " + ek), uye = UyeOlustur("Mehmet " + ek);
+            SayfaAc("Üyeler");
+            Sec(uye);
+            var form = Ac<KitapVer>(() => Liste.MenuUyeyeVer_Click(null, new EventArgs()));
+            var tablo = _p.UI(() => Alan<uiVeriTablosu>(form, "uiVeriTablosu1"));
+            Bekle(() => Alan<TextBox>(form, "txtSeciliUye").Text.Contains("Mehmet " + ek));
+            _p.UI(() =>
+            {
+                DataGridViewRow satir = tablo.TabloGridView.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == kitap);
+                tablo.TabloGridView.ClearSelection();
+                satir.Selected = true;
+                Cagir(tablo.TabloGridView, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, satir.Index));
+                Tikla(form, "btnTamam");
+                Assert.Contains("1 adet kitap verildi", Alan<Label>(form, "lblDurum").Text);
+                Assert.DoesNotContain(tablo.TabloGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["ID"].Value) == kitap);
+            });
+            Kapat(form);
         }
 
         [Fact]

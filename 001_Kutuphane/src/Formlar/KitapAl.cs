@@ -142,7 +142,8 @@ namespace Kutuphane.Formlar
                     Emanet = emanet,
                     Tutar = nmGecikme.Value,
                     Odenmedi = !(checkBox1.Checked),
-                    Tarih = dtTarih.Value
+                    Tarih = dtTarih.Value,
+                    Kullanici = WebApi.Entities.Kullanici.AktifKullanici
                 }).Add();
                 Kitap kitap = new Kitap().GetById(emanet.Kitap.Id);
                 // Matched by display text, so renaming the "Kayıp" item stops lost books from

@@ -477,6 +477,13 @@ namespace Kutuphane.Formlar
                     kitap.KitapDurum = Kitap.KitapDurumu.Okuyucu;
                     kitap.Update();
 
+                    // The lent book leaves the form's list, which holds only the books at the
+                    // library.
+                    foreach (DataRow satir in uiVeriTablosu1.Tablo.Select("ID=" + kitapId))
+                    {
+                        uiVeriTablosu1.Tablo.Rows.Remove(satir);
+                    }
+
                     if (AnaForm.SayfaYoneticisi.DataGridOutlook.Tip == DataGridViewSettings.DataGridOutlook.TabloTipi.Emanet &&
                         AnaForm.SayfaYoneticisi.Table?.Columns?.Count > 0) //Normalde datatable'ın tamamı close edilirken column'lar da siliniyor. Fakat ilk kapama oluyor sonrasında kapanmıyor.
                     {

@@ -216,7 +216,8 @@ namespace Kutuphane.Presenters
                 OzelAlan = Deger(satir, "Gruplandırma"),
                 Ozet = Deger(satir, "Özet"),
                 KitapDurum = Kitap.KitapDurumu.Kutuphane,
-                KayitTarihi = DateTime.Now
+                KayitTarihi = DateTime.Now,
+                Kullanici = Kullanici.AktifKullanici
             };
         }
 

@@ -33,7 +33,7 @@ namespace WebApi.DAL
             entity.Tutar,
             Odenmedi = entity.Odenmedi.GetValueOrDefault() ? "1" : string.Empty,
             Tarih = entity.Tarih.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
-            Ekleyen = Entities.Kullanici.AktifKullanici?.Id
+            Ekleyen = entity.Kullanici?.Id ?? Entities.Kullanici.AktifKullanici?.Id
         };
     }
 }

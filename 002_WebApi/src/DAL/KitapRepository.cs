@@ -52,7 +52,7 @@ namespace WebApi.DAL
                 RafId = entity.Raf?.Id,
                 entity.Sira,
                 KayitTarihi = entity.KayitTarihi.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture),
-                Ekleyen = Entities.Kullanici.AktifKullanici?.Id
+                Ekleyen = entity.Kullanici?.Id ?? Entities.Kullanici.AktifKullanici?.Id
             };
         }
 
