@@ -266,14 +266,15 @@ namespace Kutuphane.Tests
                 { Duzenle.Sayfa.Tur, "turler" }, { Duzenle.Sayfa.Sinif, "siniflar" },
                 { Duzenle.Sayfa.Yazar, "yazarlar" }, { Duzenle.Sayfa.Yayinevi, "yayinevleri" }
             };
-            new Sinif { Ad = "Düzenlenecek sınıf" }.Add();
+            // The class page opens empty, as in a new database.
+            Database.SqlIsle("DELETE FROM siniflar");
             foreach (var sayfa in sayfalar)
             {
                 string sql = "SELECT ad FROM " + sayfa.Value;
                 Duzenle duzenle = Ac(() => new Duzenle(sayfa.Key));
                 DataGridView grid = Alan<uiVeriTablosu>(duzenle, "veriTablosu").TabloGridView;
-                Bekle(() => grid.Columns.Contains("No") && grid.Rows.Count > 1);
-                string varOlan = _f.UI(() => grid.Rows[0].Cells[1].Value.ToString());
+                Bekle(() => grid.Columns.Contains("No"));
+                List<string> Izgara() => _f.UI(() => grid.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[1].Value?.ToString()).ToList());
                 try
                 {
                     Assert.StartsWith("Düzenle: ", _f.UI(() => duzenle.Text));
@@ -283,6 +284,9 @@ namespace Kutuphane.Tests
                     _f.UI(() => HucreyeYaz(grid, null, "İkinci " + sayfa.Key));
                     Assert.Contains("Deneme " + sayfa.Key, Adlar(sql));
                     Assert.Contains("İkinci " + sayfa.Key, Adlar(sql));
+                    // Both names stand in the grid, in the database's order, with no blank row.
+                    Assert.Equal(Adlar(sql + " ORDER BY id"), Izgara());
+                    string varOlan = "İkinci " + sayfa.Key;
                     string id = Adlar("SELECT id FROM " + sayfa.Value + " WHERE ad='Deneme " + sayfa.Key + "'").Single();
 
                     _f.UI(() => HucreyeYaz(grid, SatirNo(grid, id), "Yeni ad " + sayfa.Key));
@@ -304,7 +308,7 @@ namespace Kutuphane.Tests
                     });
                     Assert.DoesNotContain("Yeni ad " + sayfa.Key, Adlar(sql));
                     Assert.Equal(sayi - 1, Adlar(sql).Count);
-                    Assert.DoesNotContain(_f.UI(() => grid.Rows.Cast<DataGridViewRow>().Select(x => x.Cells[1].Value?.ToString()).ToList()), x => x == "Yeni ad " + sayfa.Key);
+                    Assert.DoesNotContain("Yeni ad " + sayfa.Key, Izgara());
                 }
                 finally
                 {
@@ -407,7 +411,7 @@ namespace Kutuphane.Tests
                 { "KİTAP", Tuple.Create(".xlsx", new[] { new[] { "Ad", "Barkod", "ISBN", "Yazar", "Yayınevi", "Yıl" }, new[] { "Aktarılan Kitap", "86001", "97800", "Aktarılan Yazar", "Aktarılan Yayınevi", "1999" } },
                     "SELECT Adı || '/' || Yazar || '/' || Durum || '/' || [Basım Yılı] FROM v_kitaplar", new[] { "Aktarılan Kitap/Aktarılan Yazar/Kütüphane/1999" }) },
                 { "ÜYE", Tuple.Create(".xls", new[] { new[] { "Adı", "Soyadı", "Sınıfı" }, new[] { "Aktarılan", "Üye", "Aktarılan Sınıf" } },
-                    "SELECT Adı || ' ' || Soyadı || '/' || Sınıfı FROM v_okuyucular", new[] { "Aktarılan Üye/Aktarılan Sınıf" }) },
+                    "SELECT Adı || ' ' || Soyadı || '/' || Sınıfı || '/' || Ekleyen FROM v_okuyucular", new[] { "Aktarılan Üye/Aktarılan Sınıf/" + Kullanici.AktifKullanici.Ad }) },
                 { "SINIF", Tuple.Create(".xlsx", new[] { new[] { "Sınıf" }, new[] { "Aktarılan 1" }, new[] { "Aktarılan 2" } }, "SELECT ad FROM siniflar", new[] { "Aktarılan 1", "Aktarılan 2" }) },
                 { "DOLAP-RAF", Tuple.Create(".xlsx", new[] { new[] { "Dolap", "Raf" }, new[] { "Aktarılan Dolap", "R1" }, new[] { "Aktarılan Dolap", "R2" } },
                     "SELECT d.ad || '/' || r.ad FROM raflar r JOIN dolaplar d ON r.dolapid = d.id", new[] { "Aktarılan Dolap/R1", "Aktarılan Dolap/R2" }) },

@@ -136,6 +136,24 @@ namespace Kutuphane.Tests
             return id;
         }
 
+        /// <summary>Opens KitapVer for the member selected on the Üyeler list and ticks the book (a double click on its row).</summary>
+        private KitapVer UyeyeKitapVerAc(int uye, string uyeAdi, int kitap)
+        {
+            SayfaAc("Üyeler");
+            Sec(uye);
+            var form = Ac<KitapVer>(() => Liste.MenuUyeyeVer_Click(null, new EventArgs()));
+            var tablo = _p.UI(() => Alan<uiVeriTablosu>(form, "uiVeriTablosu1"));
+            Bekle(() => Alan<TextBox>(form, "txtSeciliUye").Text.Contains(uyeAdi));
+            _p.UI(() =>
+            {
+                DataGridViewRow satir = tablo.TabloGridView.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == kitap);
+                tablo.TabloGridView.ClearSelection();
+                satir.Selected = true;
+                Cagir(tablo.TabloGridView, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, satir.Index));
+            });
+            return form;
+        }
+
         private string ResimDosyasi()
         {
             string dosya = Path.Combine(_p.Klasor, "kapak-" + Ek() + ".png");
@@ -497,22 +515,31 @@ namespace Kutuphane.Tests
         {
             string ek = Ek();
             int kitap = KitapOlustur("Çalıkuşu " + ek), uye = UyeOlustur("Mehmet " + ek);
-            SayfaAc("Üyeler");
-            Sec(uye);
-            var form = Ac<KitapVer>(() => Liste.MenuUyeyeVer_Click(null, new EventArgs()));
+            var form = UyeyeKitapVerAc(uye, "Mehmet " + ek, kitap);
             var tablo = _p.UI(() => Alan<uiVeriTablosu>(form, "uiVeriTablosu1"));
-            Bekle(() => Alan<TextBox>(form, "txtSeciliUye").Text.Contains("Mehmet " + ek));
             _p.UI(() =>
             {
-                DataGridViewRow satir = tablo.TabloGridView.Rows.Cast<DataGridViewRow>().Single(r => Convert.ToInt32(r.Cells["ID"].Value) == kitap);
-                tablo.TabloGridView.ClearSelection();
-                satir.Selected = true;
-                Cagir(tablo.TabloGridView, "OnCellDoubleClick", new DataGridViewCellEventArgs(1, satir.Index));
                 Tikla(form, "btnTamam");
                 Assert.Contains("1 adet kitap verildi", Alan<Label>(form, "lblDurum").Text);
                 Assert.DoesNotContain(tablo.TabloGridView.Rows.Cast<DataGridViewRow>(), r => Convert.ToInt32(r.Cells["ID"].Value) == kitap);
             });
             Kapat(form);
+        }
+
+        [Fact]
+        public void KitapVerme_KitapKaybedenUyeyeSorulurHayirDenirseVerilmez()
+        {
+            string ek = Ek();
+            int kayip = KitapOlustur("Kayıp " + ek), saglam = KitapOlustur("Sağlam " + ek), kitap = KitapOlustur("İstenen " + ek);
+            int uye = UyeOlustur("Mehmet " + ek);
+            EmanetOlustur(kayip, uye, -15, Emanet.HasarDurumlari.Kayip);
+            EmanetOlustur(saglam, uye, -15, Emanet.HasarDurumlari.Hasarsiz);
+            var form = UyeyeKitapVerAc(uye, "Mehmet " + ek, kitap);
+            _p.UIBaslat(() => Tikla(form, "btnTamam"));
+            _p.MesajKutusunuYanitla("No");
+            Kapat(form);
+            Assert.Empty(Database.DtVeriCek("SELECT * FROM emanet WHERE kitapID=@k", P("@k", kitap)).Rows);
+            Assert.Equal(Kitap.KitapDurumu.Kutuphane, new Kitap().GetById(kitap).KitapDurum);
         }
 
         [Fact]

@@ -164,7 +164,6 @@ namespace Kutuphane.Formlar
             #region Hücre İçinde Olabilicek Hataları Düzelt
             // Under Mono a row being added still counts as the grid's new row here and reads empty until its DataRowView is committed.
             DataRowView satir = veriTablosu.TabloGridView.CurrentRow?.DataBoundItem as DataRowView;
-            bool monoYeniSatir = satir?.IsNew == true && Type.GetType("Mono.Runtime") != null;
             satir?.EndEdit();
             // Eğer geçerli hücre null ise veya hücrenin değeri null ise duzenleyemeyi iptal et
             if (veriTablosu.TabloGridView.CurrentCell == null || veriTablosu.TabloGridView.CurrentCell.Value == null || string.IsNullOrEmpty(veriTablosu.TabloGridView.CurrentCell.Value.ToString().Trim()))
@@ -202,16 +201,16 @@ namespace Kutuphane.Formlar
                         break;
                 }
                 veriTablosu.TabloGridView.CurrentRow.Cells["No"].Value = yeniId;
-                // Mono's DataView reports the committed row as added once more, which leaves the grid a
-                // row with no record in place of its new row: the rows are read again and the next new
-                // row is added to the view.
-                if (monoYeniSatir)
+                // Once the grid has ended its edit, the page's table is read again and the new name,
+                // its last row, is made current. The grid's new row is made current first: Mono ends
+                // its new-row edit only when it leaves that row.
+                BeginInvoke((Action)(() =>
                 {
-                    veriTablosu.TabloGridView.AllowUserToAddRows = false;
-                    ((CurrencyManager)veriTablosu.TabloGridView.BindingContext[veriTablosu.TabloGridView.DataSource]).Refresh();
-                    veriTablosu.TabloGridView.AllowUserToAddRows = true;
-                    veriTablosu.Tablo.DefaultView.AddNew();
-                }
+                    DataGridView grid = veriTablosu.TabloGridView;
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+                    grid.DataSource = veriTablosu.Tablo = Database.DtVeriCek(_seciliDugme.SorguCumlesi);
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[1];
+                }));
             }
             #endregion
             #region Yine Aynı Verilere İzin Verilmemesini Sağlıyoruz

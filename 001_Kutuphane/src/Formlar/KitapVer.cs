@@ -430,11 +430,11 @@ namespace Kutuphane.Formlar
 
                 int hasarSayisi = 0;
                 int kayipSayisi = 0;
-                if (olmusKitaplar.Rows.Count > 0)
+                foreach (DataRow satir in olmusKitaplar.Rows)
                 {
                     // A DBNull column counts as zero.
-                    hasarSayisi = Convert.ToInt32(olmusKitaplar.Rows[0]["HASARLI"] is DBNull ? 0 : olmusKitaplar.Rows[0]["HASARLI"], CultureInfo.InvariantCulture);
-                    kayipSayisi = Convert.ToInt32(olmusKitaplar.Rows[0]["KAYIP"] is DBNull ? 0 : olmusKitaplar.Rows[0]["KAYIP"], CultureInfo.InvariantCulture);
+                    hasarSayisi += Convert.ToInt32(satir["HASARLI"] is DBNull ? 0 : satir["HASARLI"], CultureInfo.InvariantCulture);
+                    kayipSayisi += Convert.ToInt32(satir["KAYIP"] is DBNull ? 0 : satir["KAYIP"], CultureInfo.InvariantCulture);
                 }
                 olmusKitaplar.Dispose();
 

@@ -237,7 +237,8 @@ namespace Kutuphane.Presenters
                 Cinsiyet = cinsiyet.StartsWith("K") || cinsiyet == "2" ? Uye.Cins.Kadın : cinsiyet.StartsWith("E") || cinsiyet == "1" ? Uye.Cins.Erkek : 0,
                 OzelAlan = Deger(satir, "Gruplandırma"),
                 OkuyucuNot = Deger(satir, "Not"),
-                KayitTarihi = DateTime.Now
+                KayitTarihi = DateTime.Now,
+                Kullanici = Kullanici.AktifKullanici
             };
         }
     }
