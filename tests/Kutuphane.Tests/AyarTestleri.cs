@@ -318,6 +318,27 @@ namespace Kutuphane.Tests
         }
 
         [Fact]
+        public void DuzenlePaneldenSecilenSayfayaYeniAdEklenir()
+        {
+            Duzenle duzenle = Ac(() => new Duzenle(Duzenle.Sayfa.Dolap));
+            uiVeriTablosu tablo = Alan<uiVeriTablosu>(duzenle, "veriTablosu");
+            DataGridView grid = tablo.TabloGridView;
+            Bekle(() => grid.Columns.Contains("No"));
+            try
+            {
+                // The page is changed while the cabinet columns are still bound.
+                _f.UI(() => DugmeyeTikla(Alan<UiPanelDugmesi>(duzenle, "btnTur")));
+                Bekle(() => grid.DataSource == tablo.Tablo && tablo.Tablo.Columns.Contains("Tür Adı"));
+                _f.UI(() => HucreyeYaz(grid, null, "Panelden seçilen tür"));
+                Assert.Contains("Panelden seçilen tür", Adlar("SELECT ad FROM turler"));
+            }
+            finally
+            {
+                Kapat(duzenle);
+            }
+        }
+
+        [Fact]
         public void DuzenleDolaplariRaflariylaYonetir()
         {
             Duzenle duzenle = Ac(() => new Duzenle(Duzenle.Sayfa.Dolap));

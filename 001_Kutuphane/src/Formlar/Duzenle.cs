@@ -438,11 +438,6 @@ namespace Kutuphane.Formlar
                 return;
 
             veriTablosu.TabloGridView.Columns["No"].Visible = false;
-            veriTablosu.Tablo.Columns["No"].AutoIncrement = true;
-
-            // The seed is the last row's id plus 1. Rows come ordered by id, so this is the
-            // highest id. For example, ids 1, 2 and 7 give 8, and an empty table gives 1.
-            veriTablosu.Tablo.Columns["No"].AutoIncrementSeed = veriTablosu.Tablo.Rows.Count > 0 ? int.Parse(veriTablosu.Tablo.Rows[veriTablosu.Tablo.Rows.Count - 1][0].ToString()) + 1 : 1;
         }
 
         private UiPanelDugmesi DugmeParentVer(Control tiklananDugme)
