@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -73,6 +74,23 @@ namespace Kutuphane.Tests
             grid.NotifyCurrentCellDirty(true);
             grid.EndEdit();
         }
+
+        /// <summary>A key pressed in the grid, handled by the grid's own key processing.</summary>
+        private static void Tus(DataGridView grid, Keys tus) =>
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(tus) });
+
+        /// <summary>Types the text into the current cell and presses Enter.</summary>
+        private static void YazVeEnter(DataGridView grid, string metin)
+        {
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = metin;
+            grid.NotifyCurrentCellDirty(true);
+            Tus(grid, Keys.Enter);
+        }
+
+        /// <summary>The names the grid shows, its new row left out.</summary>
+        private List<string> Izgara(DataGridView grid) =>
+            _f.UI(() => grid.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[1].Value?.ToString()).ToList());
 
         private static int SatirNo(DataGridView grid, string id) =>
             grid.Rows.Cast<DataGridViewRow>().First(x => x.Cells["No"].Value?.ToString() == id).Index;
@@ -274,19 +292,44 @@ namespace Kutuphane.Tests
                 Duzenle duzenle = Ac(() => new Duzenle(sayfa.Key));
                 DataGridView grid = Alan<uiVeriTablosu>(duzenle, "veriTablosu").TabloGridView;
                 Bekle(() => grid.Columns.Contains("No"));
-                List<string> Izgara() => _f.UI(() => grid.Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[1].Value?.ToString()).ToList());
                 try
                 {
                     Assert.StartsWith("Düzenle: ", _f.UI(() => duzenle.Text));
                     Assert.Equal(Alan<UiPanelDugmesi>(duzenle, "btn" + sayfa.Key).Ad, _f.UI(() => duzenle.Text).Substring(9));
 
-                    _f.UI(() => HucreyeYaz(grid, null, "Deneme " + sayfa.Key));
-                    _f.UI(() => HucreyeYaz(grid, null, "İkinci " + sayfa.Key));
+                    // The new row is entered as the user enters it: a click on it on the empty page, Down
+                    // from the last name on the others (Tür opens with more names than the grid shows).
+                    _f.UI(() =>
+                    {
+                        if (grid.NewRowIndex == 0)
+                        {
+                            Rectangle hucre = grid.GetCellDisplayRectangle(1, 0, false);
+                            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, hucre.X + 5, hucre.Y + 5, 0) });
+                        }
+                        else
+                        {
+                            grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[1];
+                            Tus(grid, Keys.Down);
+                        }
+                    });
+                    // Entering the new row leaves no blank row in the grid.
+                    void BosSatirYok() => Assert.Equal(Adlar(sql + " ORDER BY id"), Izgara(grid));
+                    BosSatirYok();
+                    _f.UI(() => YazVeEnter(grid, "Deneme " + sayfa.Key));
+                    // The added name is current: Down leads into the new row again.
+                    _f.UI(() => Tus(grid, Keys.Down));
+                    BosSatirYok();
+                    _f.UI(() => YazVeEnter(grid, "İkinci " + sayfa.Key));
+                    // The last name renamed, Enter leads into the new row, where the next name goes.
+                    _f.UI(() => YazVeEnter(grid, "Üçüncü " + sayfa.Key));
+                    BosSatirYok();
+                    _f.UI(() => YazVeEnter(grid, "Dördüncü " + sayfa.Key));
                     Assert.Contains("Deneme " + sayfa.Key, Adlar(sql));
-                    Assert.Contains("İkinci " + sayfa.Key, Adlar(sql));
-                    // Both names stand in the grid, in the database's order, with no blank row.
-                    Assert.Equal(Adlar(sql + " ORDER BY id"), Izgara());
-                    string varOlan = "İkinci " + sayfa.Key;
+                    Assert.Contains("Üçüncü " + sayfa.Key, Adlar(sql));
+                    Assert.Contains("Dördüncü " + sayfa.Key, Adlar(sql));
+                    Assert.DoesNotContain("İkinci " + sayfa.Key, Adlar(sql));
+                    BosSatirYok();
+                    string varOlan = "Üçüncü " + sayfa.Key;
                     string id = Adlar("SELECT id FROM " + sayfa.Value + " WHERE ad='Deneme " + sayfa.Key + "'").Single();
 
                     _f.UI(() => HucreyeYaz(grid, SatirNo(grid, id), "Yeni ad " + sayfa.Key));
@@ -300,20 +343,43 @@ namespace Kutuphane.Tests
                     Assert.Equal(sayi, Adlar(sql).Count);
                     Assert.Contains("Yeni ad " + sayfa.Key, Adlar(sql));
 
+                    // Right-clicked while current, the cell is in edit mode under Mono when "Sil" is chosen.
                     _f.UI(() =>
                     {
-                        grid.ClearSelection();
-                        grid.Rows[SatirNo(grid, id)].Cells[1].Selected = true;
+                        grid.CurrentCell = grid.Rows[SatirNo(grid, id)].Cells[1];
+                        grid.BeginEdit(true);
                         typeof(Duzenle).GetMethod("Sil_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(duzenle, new object[] { null, EventArgs.Empty });
                     });
                     Assert.DoesNotContain("Yeni ad " + sayfa.Key, Adlar(sql));
                     Assert.Equal(sayi - 1, Adlar(sql).Count);
-                    Assert.DoesNotContain("Yeni ad " + sayfa.Key, Izgara());
+                    Assert.DoesNotContain("Yeni ad " + sayfa.Key, Izgara(grid));
                 }
                 finally
                 {
                     Kapat(duzenle);
                 }
+            }
+        }
+
+        [Fact]
+        public void DuzenleYeniSatirAdsizBirakilincaBosSatirKalmaz()
+        {
+            Duzenle duzenle = Ac(() => new Duzenle(Duzenle.Sayfa.Yazar));
+            DataGridView grid = Alan<uiVeriTablosu>(duzenle, "veriTablosu").TabloGridView;
+            Bekle(() => grid.Columns.Contains("No"));
+            try
+            {
+                List<string> yazarlar = Adlar("SELECT ad FROM yazarlar ORDER BY id");
+                // Into the new row and out again with Up; then a blank name ended with Enter.
+                _f.UI(() => { grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[1]; Tus(grid, Keys.Down); Tus(grid, Keys.Up); });
+                Assert.Equal(yazarlar, Izgara(grid));
+                _f.UI(() => { Tus(grid, Keys.Down); YazVeEnter(grid, " "); });
+                Assert.Equal(yazarlar, Izgara(grid));
+                Assert.Equal(yazarlar, Adlar("SELECT ad FROM yazarlar ORDER BY id"));
+            }
+            finally
+            {
+                Kapat(duzenle);
             }
         }
 
@@ -326,11 +392,19 @@ namespace Kutuphane.Tests
             Bekle(() => grid.Columns.Contains("No"));
             try
             {
-                // The page is changed while the cabinet columns are still bound.
-                _f.UI(() => DugmeyeTikla(Alan<UiPanelDugmesi>(duzenle, "btnTur")));
+                List<string> turler = Adlar("SELECT ad FROM turler ORDER BY id");
+                // The page is changed while the cabinet columns are still bound and the new row is current:
+                // the Tür page's last name is not taken for its new row.
+                _f.UI(() =>
+                {
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[1];
+                    Tus(grid, Keys.Down);
+                    DugmeyeTikla(Alan<UiPanelDugmesi>(duzenle, "btnTur"));
+                });
                 Bekle(() => grid.DataSource == tablo.Tablo && tablo.Tablo.Columns.Contains("Tür Adı"));
+                Assert.Equal(turler, Izgara(grid));
                 _f.UI(() => HucreyeYaz(grid, null, "Panelden seçilen tür"));
-                Assert.Contains("Panelden seçilen tür", Adlar("SELECT ad FROM turler"));
+                Assert.Equal(turler.Concat(new[] { "Panelden seçilen tür" }), Adlar("SELECT ad FROM turler ORDER BY id"));
             }
             finally
             {

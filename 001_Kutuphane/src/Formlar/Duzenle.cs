@@ -97,6 +97,9 @@ namespace Kutuphane.Formlar
         }
         private void Sil_Click(object sender, EventArgs e)
         {
+            // A right click on the current cell starts its edit under Mono. The edit is dropped first:
+            // ended after the delete, it would write the deleted name into the row that takes its place.
+            veriTablosu.TabloGridView.CancelEdit();
             // Seçili hücreleri, satır numaralarına göre azalan sırada sıralıyoruz
             Dictionary<int, int> dictSatirlar = new Dictionary<int, int>();
             // Cells are taken by descending row index so that the RemoveAt calls below remove the
@@ -153,6 +156,17 @@ namespace Kutuphane.Formlar
 
         private void TabloGridView_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
+            // Mono's grid enters its new row before binding it, then swaps that row for a bound one; while
+            // the row is current the swap cancels the new row and the grid adds a second, empty one. The row
+            // above it (none on an empty page) is made current first, so the bound row comes in once. Mono
+            // also comes here when the new row is left without a name, and then commits it blank.
+            DataGridView grid = veriTablosu.TabloGridView;
+            if (grid.Rows[e.RowIndex].IsNewRow && grid.Rows[e.RowIndex].DataBoundItem == null)
+            {
+                grid.CurrentCell = e.RowIndex > 0 ? grid.Rows[e.RowIndex - 1].Cells[e.ColumnIndex] : null;
+                BeginInvoke((Action)BosSatirKaldiysaYenile);
+                return;
+            }
             // On the cabinet page, moving to another cell reloads the shelves for that row's
             // cabinet.
             if (veriTablosu.TabloGridView.CurrentCell.Value != null && _seciliDugme == btnDolap)
@@ -169,6 +183,7 @@ namespace Kutuphane.Formlar
             if (veriTablosu.TabloGridView.CurrentCell == null || veriTablosu.TabloGridView.CurrentCell.Value == null || string.IsNullOrEmpty(veriTablosu.TabloGridView.CurrentCell.Value.ToString().Trim()))
             {
                 veriTablosu.TabloGridView.CancelEdit();
+                BeginInvoke((Action)BosSatirKaldiysaYenile);
                 return;
             }
             #endregion
@@ -201,16 +216,10 @@ namespace Kutuphane.Formlar
                         break;
                 }
                 veriTablosu.TabloGridView.CurrentRow.Cells["No"].Value = yeniId;
-                // Once the grid has ended its edit, the page's table is read again and the new name,
-                // its last row, is made current. The grid's new row is made current first: Mono ends
-                // its new-row edit only when it leaves that row.
-                BeginInvoke((Action)(() =>
-                {
-                    DataGridView grid = veriTablosu.TabloGridView;
-                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
-                    grid.DataSource = veriTablosu.Tablo = Database.DtVeriCek(_seciliDugme.SorguCumlesi);
-                    grid.CurrentCell = grid.Rows[grid.NewRowIndex - 1].Cells[1];
-                }));
+                // Once the grid has ended its edit, the page's table is read again and the new name is made
+                // current.
+                int eklenen = veriTablosu.TabloGridView.CurrentRow.Index;
+                BeginInvoke((Action)(() => TabloyuYenile(eklenen)));
             }
             #endregion
             #region Yine Aynı Verilere İzin Verilmemesini Sağlıyoruz
@@ -279,6 +288,45 @@ namespace Kutuphane.Formlar
 
             // Değişiklikleri Kaydet
             DegisikligiKaydet();
+        }
+
+        /// <summary>
+        /// Reads the page's table again once the grid's new row is committed, and makes the given row (at most
+        /// the last name) current. Mono's DataView reports the committed row a second time, which leaves the
+        /// grid a blank last row that Mono takes for its new row: that row is made current as it is, with the
+        /// handler that moves off a new row detached, and the new row's edit is closed.
+        /// </summary>
+        private void TabloyuYenile(int satir)
+        {
+            DataGridView grid = veriTablosu.TabloGridView;
+            grid.CellEnter -= TabloGridView_CellEnter;
+            grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[1];
+            YeniSatiriKapat();
+            grid.DataSource = veriTablosu.Tablo = Database.DtVeriCek(_seciliDugme.SorguCumlesi);
+            grid.PerformLayout();
+            grid.CellEnter += TabloGridView_CellEnter;
+            if (grid.NewRowIndex > 0)
+                grid.CurrentCell = grid.Rows[Math.Min(satir, grid.NewRowIndex - 1)].Cells[1];
+        }
+
+        /// <summary>
+        /// A row with no id is the grid's new row that Mono committed with no name; the table is read again.
+        /// </summary>
+        private void BosSatirKaldiysaYenile()
+        {
+            if (veriTablosu.Tablo.Rows.Cast<DataRow>().Any(x => x.RowState != DataRowState.Deleted && x["No"] is DBNull))
+                TabloyuYenile(veriTablosu.TabloGridView.CurrentCellAddress.Y);
+        }
+
+        /// <summary>
+        /// Mono's grid keeps the edit of its new row open when it is given another table, and then shows that
+        /// table's last row as its new row. Bound again under a new binding context while the new row is
+        /// current, it closes the edit and opens no other.
+        /// </summary>
+        private void YeniSatiriKapat()
+        {
+            if (veriTablosu.TabloGridView.CurrentRow?.IsNewRow == true)
+                veriTablosu.TabloGridView.BindingContext = new BindingContext();
         }
 
         // Eğer Hangi Sayfaya tıkladıysak ona uyarlıyoruz.
@@ -385,6 +433,7 @@ namespace Kutuphane.Formlar
             // Clicking the current button again, or a sender that resolves to null, changes
             // nothing.
             if (_seciliDugme == tiklananDugme || tiklananDugme == null) return;
+            YeniSatiriKapat();
 
             #region Diğer butonları eski haline getir
             //Diğer butonları eski haline getir.
