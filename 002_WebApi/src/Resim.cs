@@ -17,7 +17,11 @@ namespace WebApi
                 if (File.Exists(Dosya)) File.Delete(Dosya);
                 resim.Save(Dosya, ImageFormat.Jpeg);
             }
-            catch (Exception) { }
+            catch (Exception e)
+            {
+                Console.WriteLine(e);
+                throw;
+            }
         }
 
         public Image Al(Konum konum, int id)

@@ -68,8 +68,7 @@ CREATE TABLE IF NOT EXISTS geribildirim (konu TEXT, mesaj TEXT, eposta TEXT, ekl
                 string body;
                 using (var reader = new StreamReader(req.InputStream, Encoding.UTF8))
                     body = reader.ReadToEnd();
-                // The client sends "oku=" / "yaz=" + the SQL without URL-encoding it, so everything
-                // after the first '=' is the SQL as it is ('%', '+', '&' stay literal).
+                // The client sends "oku=" / "yaz=" + the URL-encoded SQL, as a form field.
                 int eq = body.IndexOf('=');
                 string key = eq < 0 ? "" : body.Substring(0, eq).Trim();
                 if (key != "oku" && key != "yaz")
@@ -77,7 +76,7 @@ CREATE TABLE IF NOT EXISTS geribildirim (konu TEXT, mesaj TEXT, eposta TEXT, ekl
                     Answer(ctx.Response, 400, "text/plain", "expected oku=<SQL> or yaz=<SQL>");
                     return;
                 }
-                Answer(ctx.Response, 200, "application/json", Run(connStr, body.Substring(eq + 1), key == "oku"));
+                Answer(ctx.Response, 200, "application/json", Run(connStr, Uri.UnescapeDataString(body.Substring(eq + 1).Replace('+', ' ')), key == "oku"));
                 return;
             }
             if (req.HttpMethod == "GET")

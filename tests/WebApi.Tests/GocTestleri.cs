@@ -34,6 +34,8 @@ namespace WebApi.Tests
                 Program.AppDataKonum = klasor;
                 AppDomain.CurrentDomain.SetData("DataDirectory", klasor);
                 Database.Migrate();
+                // A script that fails is rolled back and its error passed on.
+                Assert.Throws<SQLiteException>(() => Database.YerelSqlIsleyici("CREATE TABLE yarim (id INTEGER)\nINSERT INTO olmayan VALUES (1)"));
             }
             finally
             {
@@ -41,7 +43,7 @@ namespace WebApi.Tests
                 AppDomain.CurrentDomain.SetData("DataDirectory", eskiKlasor);
             }
 
-            Assert.Equal(0L, Sorgula(dosya, "SELECT count(*) FROM sqlite_master WHERE name = 'satinAl'"));
+            Assert.Equal(0L, Sorgula(dosya, "SELECT count(*) FROM sqlite_master WHERE name = 'satinAl' OR name = 'yarim'"));
             Assert.True((long)Sorgula(dosya, "SELECT count(*) FROM hazirkitap INNER JOIN yazarlar ON yazarlar.id = hazirkitap.yazarid") > 0);
         }
     }

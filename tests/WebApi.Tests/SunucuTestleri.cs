@@ -81,6 +81,23 @@ namespace WebApi.Tests
         }
 
         [Fact]
+        public void ResimleEklenenKayitResmiyleOkunur()
+        {
+            string resim;
+            using (var bitmap = new Bitmap(6, 6))
+            using (var ms = new MemoryStream())
+            {
+                bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                resim = Convert.ToBase64String(ms.ToArray());
+            }
+            var kitap = new Kitap { KitapAdi = "Kapaklı", Yazar = new Yazar { Id = new Yazar { Ad = "Deneme Yazar" }.Add() }, Yayinevi = new Yayinevi { Id = new Yayinevi { Ad = "Deneme Yayınevi" }.Add() }, Raf = new Raf { Id = -1 }, KayitTarihi = DateTime.Today, Resim = resim };
+            var uye = new Uye { Adi = "Fotoğraflı", Soyadi = "Üye", KayitTarihi = DateTime.Today, Resim = resim };
+
+            Assert.NotNull(new Kitap().GetById(kitap.Add()).Resim);
+            Assert.NotNull(new Uye().GetById(uye.Add()).Resim);
+        }
+
+        [Fact]
         public void UyeSinifiylaKaydedilipOkunur()
         {
             var uye = UyeEkle("Ayşe");
@@ -129,6 +146,12 @@ namespace WebApi.Tests
             string Durum(int id) => Database.DtVeriCek("SELECT CASE kasa.odenmedi WHEN '' THEN 'ÖDENDİ' ELSE 'ÖDENMEDİ' END FROM kasa WHERE id = @id", new List<SQLiteParameter> { new SQLiteParameter("@id", id) }).Rows[0][0].ToString();
             Assert.Equal("ÖDENDİ", Durum(odendi));
             Assert.Equal("ÖDENMEDİ", Durum(odenmedi));
+
+            // Paid later; a statement sent to the server runs once.
+            Assert.True(new Kasa { Id = odenmedi, Uye = emanet.Uye, Emanet = emanet, Tutar = 2.5m, Odenmedi = false, Tarih = DateTime.Today }.Update());
+            Assert.Equal("ÖDENDİ", Durum(odenmedi));
+            new Kasa().UpdateWithSql(new SqlFetchModel("UPDATE kasa SET tutar = tutar + 1", new Dictionary<string, string> { { "id", "@Id" } }, new { Id = odenmedi }));
+            Assert.Equal(3.5, Convert.ToDouble(Database.DtVeriCek("SELECT tutar FROM kasa WHERE id = @id", new List<SQLiteParameter> { new SQLiteParameter("@id", odenmedi) }).Rows[0][0]));
         }
 
         [Fact]
@@ -191,6 +214,15 @@ namespace WebApi.Tests
             var siniflar = new Sinif().Get().Select(s => s.Ad).ToList();
             Assert.Contains("Toplu 1", siniflar);
             Assert.Contains("Toplu 2", siniflar);
+
+            // A shelf with no cabinet; a book with no author fails the whole batch, and says so.
+            Kitap Yeni(string ad, Yazar yazar) => new Kitap { KitapAdi = ad, Yazar = yazar, Yayinevi = new Yayinevi { Ad = "Toplu Yayınevi" }, Raf = new Raf { Ad = "Toplu Raf" }, KayitTarihi = DateTime.Today };
+            Assert.True(new Kitap().InsertRange(new[] { Yeni("Toplu Kitap", new Yazar { Ad = "Toplu Yazar" }) }));
+            Assert.Equal("Toplu Raf", Database.DtVeriCek("SELECT Raf FROM v_kitaplar WHERE [Adı] = 'Toplu Kitap'").Rows[0][0]);
+            Assert.False(new Kitap().InsertRange(new[] { Yeni("Toplu Kitap 2", new Yazar { Ad = "Toplu Yazar" }), Yeni("Yazarsız", null) }));
+            Assert.False(new Uye().InsertRange(new[] { new Uye { Adi = "Toplu Üye", Sinif = new Sinif() } }));
+            Assert.False(new Raf().InsertRange(new[] { new Raf { Ad = "Toplu Raf 2", Dolap = new Dolap() } }));
+            Assert.Empty(Database.DtVeriCek("SELECT * FROM v_kitaplar WHERE [Adı] = 'Toplu Kitap 2'").Rows);
         }
 
         [Fact]
@@ -213,6 +245,16 @@ namespace WebApi.Tests
 
             Assert.Equal(ilk, new Yayinevi { Ad = "Tek Yayınevi" }.Add());
             Assert.Single(new Yayinevi().Get(), y => y.Ad == "Tek Yayınevi");
+        }
+
+        [Fact]
+        public void HazirKitapTurleriJsondanOkunur()
+        {
+            var kitap = new HazirKitap();
+            Assert.Empty(kitap.GetKitapTurleri());
+            kitap.SetKitapTurleri(new[] { "Roman", "Öykü" });
+
+            Assert.Equal(new[] { "Roman", "Öykü" }, Newtonsoft.Json.JsonConvert.DeserializeObject<HazirKitap>(Newtonsoft.Json.JsonConvert.SerializeObject(kitap)).GetKitapTurleri());
         }
 
         [Fact]

@@ -30,17 +30,18 @@ namespace WebApi.DAL
         {
             string jsonParameters = parameters == null ? string.Empty : JsonConvert.SerializeObject(parameters);
             Uri uri = new Uri($"{Program.ConnectedAddress}/api/Database/DtVeriCek?sorgu={Uri.EscapeDataString(sorgu ?? string.Empty)}&parametersJson={Uri.EscapeDataString(jsonParameters)}");
-            HttpClient client = new HttpClient();
-            HttpResponseMessage response = client.GetAsync(uri).Result;
-            client.Dispose();
-            if (response.StatusCode == HttpStatusCode.OK)
+            using (HttpClient client = new HttpClient())
+            using (HttpResponseMessage response = client.GetAsync(uri).Result)
             {
-                var dt = JsonConvert.DeserializeObject<DataTable>(response.Content.ReadAsStringAsync().Result);
-                if (dt.Columns.Count == 0 && response.Headers.TryGetValues("Sutunlar", out var sutunlar))
-                    foreach (var sutun in JsonConvert.DeserializeObject<string[]>(Uri.UnescapeDataString(sutunlar.First())))
-                        dt.Columns.Add(sutun);
+                if (response.StatusCode == HttpStatusCode.OK)
+                {
+                    var dt = JsonConvert.DeserializeObject<DataTable>(response.Content.ReadAsStringAsync().Result);
+                    if (dt.Columns.Count == 0 && response.Headers.TryGetValues("Sutunlar", out var sutunlar))
+                        foreach (var sutun in JsonConvert.DeserializeObject<string[]>(Uri.UnescapeDataString(sutunlar.First())))
+                            dt.Columns.Add(sutun);
 
-                return dt;
+                    return dt;
+                }
             }
             return new DataTable();
         }
@@ -48,10 +49,9 @@ namespace WebApi.DAL
         public static bool SqlIsle(string dosyaIcerigi)
         {
             Uri uri = new Uri($"{Program.ConnectedAddress}/api/Database/SqlIsle/");
-            HttpClient client = new HttpClient();
-            HttpResponseMessage response = client.PostAsync(uri, dosyaIcerigi, new JsonMediaTypeFormatter()).Result;
-            client.Dispose();
-            return response.StatusCode == HttpStatusCode.OK;
+            using (HttpClient client = new HttpClient())
+            using (HttpResponseMessage response = client.PostAsync(uri, dosyaIcerigi, new JsonMediaTypeFormatter()).Result)
+                return response.StatusCode == HttpStatusCode.OK;
         }
 
         public enum YedekTipi
@@ -68,18 +68,19 @@ namespace WebApi.DAL
                 dosyaKonumu = Path.Combine(Program.AppDataKonum, "Yedek", DateTime.Now.ToString("dd_MM_yyyy HH-mm-ss", CultureInfo.InvariantCulture) + ".db");
 
             Uri uri = new Uri($"{Program.ConnectedAddress}/api/Database/Yedekle");
-            HttpClient client = new HttpClient();
-            HttpResponseMessage response = client.GetAsync(uri).Result;
-            client.Dispose();
-            if (response.StatusCode != HttpStatusCode.OK)
-                return string.Empty;
-            using (Stream contentStream = response.Content.ReadAsStreamAsync().Result)
+            using (HttpClient client = new HttpClient())
+            using (HttpResponseMessage response = client.GetAsync(uri).Result)
             {
-                using (var fileStream = File.Open(dosyaKonumu, FileMode.Create))
+                if (response.StatusCode != HttpStatusCode.OK)
+                    return string.Empty;
+                using (Stream contentStream = response.Content.ReadAsStreamAsync().Result)
                 {
-                    contentStream.CopyTo(fileStream);
+                    using (var fileStream = File.Open(dosyaKonumu, FileMode.Create))
+                    {
+                        contentStream.CopyTo(fileStream);
+                    }
+                    response.Content = null;
                 }
-                response.Content = null;
             }
 
             return dosyaKonumu;
@@ -91,11 +92,9 @@ namespace WebApi.DAL
                 return false;
 
             Uri uri = new Uri($"{Program.ConnectedAddress}/api/Database/GeriYukle/");
-            HttpClient client = new HttpClient();
-
-            HttpResponseMessage response = client.PostAsync(uri, File.ReadAllBytes(dosyaKonumu), new JsonMediaTypeFormatter()).Result;
-            client.Dispose();
-            return response.StatusCode == HttpStatusCode.OK;
+            using (HttpClient client = new HttpClient())
+            using (HttpResponseMessage response = client.PostAsync(uri, File.ReadAllBytes(dosyaKonumu), new JsonMediaTypeFormatter()).Result)
+                return response.StatusCode == HttpStatusCode.OK;
         }
 
         public static string[] TarihliSutunlar = new string[] { "kayitTarihi", "Verildi", "Geri Gelmeli", "Geri Getirildi", "Getirilmeli", "Kayıt Tarihi", "Doğum Tarihi", "Başlangıç Tarihi", "Bitiş Tarihi" };
@@ -152,8 +151,10 @@ namespace WebApi.DAL
                 // Get all embedded mig files in this assembly
                 foreach (var file in Assembly.GetExecutingAssembly().GetManifestResourceNames().Where(x => x.EndsWith("mig", StringComparison.Ordinal)).ToArray())
                 {
-                    if (int.TryParse(Path.GetFileName(file).Split('.').First(), out int result) && result > dbversion)
-                        YerelSqlIsleyici(File.ReadAllText(file));
+                    // Resource names carry the namespace and folder before the file name: "WebApi.Goc.12.mig" is migration 12.
+                    if (int.TryParse(Path.GetFileNameWithoutExtension(file).Split('.').Last(), out int result) && result > dbversion)
+                        using (var okuyucu = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream(file)))
+                            YerelSqlIsleyici(okuyucu.ReadToEnd());
                 }
             }
         }
@@ -179,7 +180,6 @@ namespace WebApi.DAL
                 catch (Exception)
                 {
                     transaction.Rollback();
-                    Environment.Exit(0);
                     throw;
                 }
                 conn.Close();

@@ -85,26 +85,30 @@ namespace WebApi.DAL
                 sql += GetWhereQueryFromDict(sql, dict);
 
             var connection = CreateConnection();
-            var relations = GetRelations();
-            if (relations == null || relations.Length == 0)
-            { 
-                return await connection.QueryAsync<T>(sql, parameters).ConfigureAwait(false);
-            }
-
-            // Dapper passes one object per entry in relations; each related object is set on the
-            // property named exactly like its type, and types with no such property are skipped.
-            return await connection.QueryAsync<T>(sql, types: relations, map: (obj) => {
-                var entity = obj[0] as T;
-                for(int i = 1; i < relations.Length; i++)
-                {
-                   var type = relations[i];
-                    var pInfo = entity.GetType().GetProperty(type.Name, BindingFlags.Instance | BindingFlags.Public);
-                    
-                    if (null != pInfo && pInfo.CanWrite)
-                        pInfo.SetValue(entity, obj[i], null);
+            // A connection opened for this call alone is closed with it; a shared one stays open.
+            using (SQLiteConnection == null ? connection : null)
+            {
+                var relations = GetRelations();
+                if (relations == null || relations.Length == 0)
+                { 
+                    return await connection.QueryAsync<T>(sql, parameters).ConfigureAwait(false);
                 }
-                return entity;
-            }, param: parameters,splitOn: SplitOn).ConfigureAwait(false);
+
+                // Dapper passes one object per entry in relations; each related object is set on the
+                // property named exactly like its type, and types with no such property are skipped.
+                return await connection.QueryAsync<T>(sql, types: relations, map: (obj) => {
+                    var entity = obj[0] as T;
+                    for(int i = 1; i < relations.Length; i++)
+                    {
+                       var type = relations[i];
+                        var pInfo = entity.GetType().GetProperty(type.Name, BindingFlags.Instance | BindingFlags.Public);
+                        
+                        if (null != pInfo && pInfo.CanWrite)
+                            pInfo.SetValue(entity, obj[i], null);
+                    }
+                    return entity;
+                }, param: parameters,splitOn: SplitOn).ConfigureAwait(false);
+            }
         }
 
         private string GetWhereQueryFromDict(string sql, Dictionary<string, string> dict)
@@ -142,7 +146,9 @@ namespace WebApi.DAL
 
         public async Task DeleteRowAsync(int Id)
         {
-            await CreateConnection().ExecuteAsync($"DELETE FROM {TableName} WHERE id=@Id", new { Id }).ConfigureAwait(false);
+            var connection = CreateConnection();
+            using (SQLiteConnection == null ? connection : null)
+                await connection.ExecuteAsync($"DELETE FROM {TableName} WHERE id=@Id", new { Id }).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -230,42 +236,40 @@ namespace WebApi.DAL
         protected async Task<int> ExecuteWithParams(string query, object parameters)
         {
             var connection = CreateConnection();
-            if (query?.Contains("INSERT") ?? false)
+            using (SQLiteConnection == null ? connection : null)
             {
-                // A separator is needed before appending the id query as a second statement.
-                if (query.Last() != ';')
-                    query += ";";
+                if (query?.Contains("INSERT") ?? false)
+                {
+                    // A separator is needed before appending the id query as a second statement.
+                    if (query.Last() != ';')
+                        query += ";";
 
-                query += !IsDistinct ? "SELECT last_insert_rowid();" : $"SELECT id FROM {TableName} WHERE ad = @Ad;";
+                    query += !IsDistinct ? "SELECT last_insert_rowid();" : $"SELECT id FROM {TableName} WHERE ad = @Ad;";
 
-                return await connection.ExecuteScalarAsync<int>(query, parameters).ConfigureAwait(false);
+                    return await connection.ExecuteScalarAsync<int>(query, parameters).ConfigureAwait(false);
+                }
+
+                return await connection.ExecuteAsync(query, parameters).ConfigureAwait(false);
             }
-
-            // The statement is started asynchronously and then also run synchronously on the same
-            // connection, so non-INSERT statements reach the database twice.
-            var result = connection.ExecuteAsync(query, parameters).ConfigureAwait(false);
-            connection.Execute(query, parameters); //Workaround for SQLite
-
-            return await result;
         }
 
         /// <summary>
         /// Reuses a connection that was set from outside so several statements can share one
-        /// transaction; otherwise it opens a new connection per call and binds the regex function
-        /// to it.
+        /// transaction; otherwise it opens a new connection per call, which the caller closes, and
+        /// binds the regex function to it.
         /// </summary>
         protected SQLiteConnection CreateConnection()
         {
             if(SQLiteConnection != null)
             {
                 if(SQLiteConnection.State != System.Data.ConnectionState.Open)
-                    SQLiteConnection.OpenAsync();
+                    SQLiteConnection.Open();
 
                 return SQLiteConnection;
             }
 
             var conn = new SQLiteConnection(Database.ConnStr);
-            conn.OpenAsync();
+            conn.Open();
             conn.BindFunction(new Utils.RegExSQLiteFunction());
             return conn;
         }

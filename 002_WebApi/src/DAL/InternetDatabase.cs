@@ -29,7 +29,7 @@ namespace WebApi.DAL
             DataTable dataTable = new DataTable();
             try
             {
-                string response = HttpPost($"oku={sorgu}").Content.ReadAsStringAsync().Result;
+                string response = HttpPost($"oku={Uri.EscapeDataString(sorgu)}").Content.ReadAsStringAsync().Result;
                 dataTable = JsonConvert.DeserializeObject<DataTable>(response);
             }
             catch (AggregateException e) when (e.InnerException is HttpRequestException) { }
@@ -44,7 +44,7 @@ namespace WebApi.DAL
         {
             try
             {
-                _ = HttpPost($"yaz={sorgu}").Content.ReadAsStringAsync().Result;
+                _ = HttpPost($"yaz={Uri.EscapeDataString(sorgu)}").Content.ReadAsStringAsync().Result;
             }
             catch (AggregateException e) when (e.InnerException is HttpRequestException) { }
             catch (Exception)

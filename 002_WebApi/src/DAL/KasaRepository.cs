@@ -21,7 +21,7 @@ namespace WebApi.DAL
                             VALUES (@OkuyucuId,@EmanetId,@Tutar,@Odenmedi,@Tarih,@Ekleyen)";
 
         protected override string UpdateSql => @"UPDATE kasa SET 
-                            okuyucuID=@OkuyucuId,emanetID=@EmanetID,tutar=@Tutar,tarih=@Tarih,ekleyen=@Ekleyen WHERE id=@Id";
+                            okuyucuID=@OkuyucuId,emanetID=@EmanetId,tutar=@Tutar,odenmedi=@Odenmedi,tarih=@Tarih,ekleyen=@Ekleyen WHERE id=@Id";
 
         protected override Type[] GetRelations() => new Type[] { typeof(Entities.Kasa), typeof(Entities.Uye), typeof(Entities.Emanet), typeof(Entities.Kullanici) };
 

@@ -58,15 +58,17 @@ namespace WebApi.DAL
 
         public override async Task<int> InsertAsync(Entities.Kitap entity)
         {
+            // The picture is filed under the id the new row gets.
+            entity.Id = await base.InsertAsync(entity).ConfigureAwait(false);
             if (!string.IsNullOrEmpty(entity.Resim))
             {
                 using (System.IO.MemoryStream ms = new System.IO.MemoryStream(Convert.FromBase64String(entity.Resim)))
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
                 {
-                    System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
                     new Resim().Kaydet(Resim.Konum.Kitap, (System.Drawing.Bitmap)img, entity.Id);
                 }
             }
-            return await base.InsertAsync(entity).ConfigureAwait(false);
+            return entity.Id;
         }
 
         public override async Task UpdateAsync(Entities.Kitap entity)
@@ -74,8 +76,8 @@ namespace WebApi.DAL
             if (!string.IsNullOrEmpty(entity.Resim))
             {
                 using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(entity.Resim)))
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(ms))
                 {
-                    System.Drawing.Image img = System.Drawing.Image.FromStream(ms);
                     new Resim().Kaydet(Resim.Konum.Kitap, (System.Drawing.Bitmap)img, entity.Id);
                 }
             }
@@ -86,8 +88,8 @@ namespace WebApi.DAL
         {
             var entity = await base.GetAsync(Id).ConfigureAwait(false);
             using (MemoryStream ms = new MemoryStream())
+            using (System.Drawing.Image img = new Resim().Al(Resim.Konum.Kitap, Id))
             {
-                System.Drawing.Image img = new Resim().Al(Resim.Konum.Kitap, Id);
                 if (img != null)
                 {
                     img.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -127,16 +129,17 @@ namespace WebApi.DAL
                     }
                     if (entity.Raf.Id != -1)
                     {
+                        // A shelf with no cabinet goes in the cabinet with no name, as the import sends it.
+                        if (entity.Raf.Dolap == null)
+                        {
+                            entity.Raf.Dolap = new Entities.Dolap { Ad = string.Empty };
+                        }
                         await dolapRepository.InsertAsync(entity.Raf.Dolap).ConfigureAwait(false);
                         var d = await dolapRepository.GetAsync(
                             new Dictionary<string, string> { { "ad", "@Ad" } },
                             new { entity.Raf.Dolap.Ad }).ConfigureAwait(false);
                         int DolapId = d.First().Id;
 
-                        if (entity.Raf.Dolap == null)
-                        {
-                            entity.Raf.Dolap = new Entities.Dolap();
-                        }
                         entity.Raf.Dolap.Id = DolapId;
                         await rafRepository.InsertAsync(entity.Raf).ConfigureAwait(false);
 
@@ -173,6 +176,7 @@ namespace WebApi.DAL
                 Logger.Error(E);
                 transaction.Rollback();
                 conn.Close();
+                throw;
             }
 
             conn.Close();

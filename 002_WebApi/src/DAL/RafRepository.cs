@@ -24,7 +24,7 @@ namespace WebApi.DAL
         {
             entity?.Id,
             entity?.Ad,
-            DolapId = entity.Dolap.Id
+            DolapId = entity.Dolap?.Id
         };
 
         public override async Task<int> InsertRangeAsync(IEnumerable<Entities.Raf> entities)
@@ -71,6 +71,7 @@ namespace WebApi.DAL
                 Logger.Error(E);
                 transaction.Rollback();
                 conn.Close();
+                throw;
             }
 
             conn.Close();

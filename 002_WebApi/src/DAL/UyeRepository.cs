@@ -75,7 +75,7 @@
               // re-encoded as JPEG then Base64.
               Uye entity = await base.GetAsync(Id).ConfigureAwait(false);
               using var memoryStream = new MemoryStream();
-              var bitmap = new Resim().Al(Resim.Konum.Uye, Id);
+              using var bitmap = new Resim().Al(Resim.Konum.Uye, Id);
               if (bitmap != null)
               {
                   bitmap.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -90,7 +90,8 @@
               // An empty or null photo string leaves any stored image untouched.
               if (!string.IsNullOrEmpty(entity.Resim))
               {
-                  var image = Image.FromStream(new MemoryStream(Convert.FromBase64String(entity.Resim)));
+                  using var memoryStream = new MemoryStream(Convert.FromBase64String(entity.Resim));
+                  using var image = Image.FromStream(memoryStream);
                   new Resim().Kaydet(Resim.Konum.Uye, (Bitmap) image, entity.Id);
               }
   
@@ -99,15 +100,16 @@
   
           public override async Task<int> InsertAsync(Uye entity)
           {
-              // The image is saved under entity.Id before the row exists, so it is keyed by
-              // whatever Id the entity carries at this point.
+              // The image is saved under the id the new row gets.
+              entity.Id = await base.InsertAsync(entity).ConfigureAwait(false);
               if (!string.IsNullOrEmpty(entity.Resim))
               {
-                  var image = Image.FromStream(new MemoryStream(Convert.FromBase64String(entity.Resim)));
+                  using var memoryStream = new MemoryStream(Convert.FromBase64String(entity.Resim));
+                  using var image = Image.FromStream(memoryStream);
                   new Resim().Kaydet(Resim.Konum.Uye, (Bitmap) image, entity.Id);
               }
   
-              return await base.InsertAsync(entity).ConfigureAwait(false);
+              return entity.Id;
           }
   
           public override async Task<int> InsertRangeAsync(IEnumerable<Uye> entities)
@@ -152,8 +154,8 @@
                                   {"ad", "@Ad"}
                               }, new {Ad = entity.Sinif.Ad}).ConfigureAwait(false)).First().Id;
                       }
-                      // The count rises only after each reader insert succeeds, so it counts rows
-                      // attempted before any failure.
+                      // The count rises only after each reader insert succeeds; a failure rolls all
+                      // of them back and is passed on.
                       await InsertAsync(entity).ConfigureAwait(false);
                       effectedCount++;
                   }
@@ -165,6 +167,7 @@
                   Logger.Error(e);
                   transaction.Rollback();
                   transactionConnection.Close();
+                  throw;
               }
   
               transactionConnection.Close();

@@ -1,4 +1,5 @@
 using System;
+using Newtonsoft.Json;
 
 namespace WebApi.Entities
 {
@@ -10,9 +11,10 @@ namespace WebApi.Entities
         public string Aciklama { get; set; }
 
         public string Resim { get; set; }
+        [JsonProperty]
         private string Turler { get; set; }
 
-        public string[] GetKitapTurleri() => Turler.Split(';');
+        public string[] GetKitapTurleri() => Turler?.Split(';') ?? Array.Empty<string>();
         public void SetKitapTurleri(string[] value) => Turler = string.Join(";", value);
     }
 }
