@@ -204,7 +204,8 @@ namespace Kutuphane {
             gelenKitap.KitapAdi = dt.Rows[0]["ad"].ToString();
             gelenKitap.Yazar = new Yazar { Ad = dt.Rows[0]["yazar"].ToString() };
             gelenKitap.Yayinevi = new Yayinevi { Ad = dt.Rows[0]["yayinevi"].ToString() };
-            gelenKitap.SayfaSayisi = Convert.ToInt32(dt.Rows[0]["sayfa"]);
+            if (dt.Rows[0]["sayfa"] != null && !(dt.Rows[0]["sayfa"] is DBNull))
+                gelenKitap.SayfaSayisi = Convert.ToInt32(dt.Rows[0]["sayfa"]);
             if (dt.Rows[0]["tarih"] != null && !(dt.Rows[0]["tarih"] is DBNull))
                 gelenKitap.BasimYili = Convert.ToDateTime(dt.Rows[0]["tarih"]).Year;
             gelenKitap.Ozet = dt.Rows[0]["aciklama"].ToString();
@@ -256,7 +257,9 @@ namespace Kutuphane {
 
 
                         string kitapResim = Path.Combine(Siniflar.Sabit.AppDataKonum, "Resim", "Kitap", "Hazir", dt.Rows[0]["Id"] + ".jpg");
-                        pboxResim.Image = File.Exists(kitapResim) ? Image.FromFile(kitapResim) : Resources.kitap;
+                        Image resim = File.Exists(kitapResim) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(kitapResim))) : Resources.kitap;
+                        pboxResim.Image?.Dispose();    // Önceki resim bırakılır, dosya kilitli kalmaz.
+                        pboxResim.Image = resim;
                         pboxResim.Tag = "1";
                     }
                     else
@@ -391,7 +394,7 @@ namespace Kutuphane {
                 if(rchOzet.Text.Length > 0)
                     kitap.Ozet = rchOzet.Text;
 
-                if(Kitaplar.Count == 1) {    // Sadece 1 Kitap varken Resim güncellenebilir, diğer türlü güncellemek zaman alıyor.
+                if(Kitaplar.Count == 1 && pboxResim.Tag?.ToString() == "1") {    // Sadece 1 Kitap varken Resim güncellenebilir, diğer türlü güncellemek zaman alıyor. Yer tutucu resim kaydedilmez.
                     using(MemoryStream ms = new MemoryStream()) {
                         pboxResim.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                         kitap.Resim = Convert.ToBase64String(ms.ToArray());
@@ -534,7 +537,9 @@ namespace Kutuphane {
             try {
                 var path = (string[])e.Data.GetData(DataFormats.FileDrop);
                 if(path != null) {
-                    pboxResim.Image = Image.FromFile(path[0]);
+                    Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(path[0])));
+                    pboxResim.Image?.Dispose();
+                    pboxResim.Image = resim;
                     pboxResim.Tag = "1";
                 }
             } catch(Exception) {
@@ -559,8 +564,13 @@ namespace Kutuphane {
         private void pboxResim_Click(object sender, EventArgs e) {
             using(var fDialog = new OpenFileDialog() { Filter = "Resim Dosyaları(*.JPG;*.PNG;*.BMP;*.GIF)|*.JPG;*.PNG;*.BMP;*.GIF", RestoreDirectory = true, Multiselect = false, Title = "Fotoğraf Yükle" }) {
                 if(fDialog.ShowDialog() == DialogResult.OK) {
-                    pboxResim.Image = new Bitmap(fDialog.FileName);
-                    pboxResim.Tag = "1";
+                    try {
+                        Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(fDialog.FileName)));
+                        pboxResim.Image?.Dispose();
+                        pboxResim.Image = resim;
+                        pboxResim.Tag = "1";
+                    } catch(ArgumentException) {
+                    }
                 }
             }
         }

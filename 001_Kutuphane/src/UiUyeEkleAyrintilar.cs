@@ -106,10 +106,13 @@ namespace Kutuphane
         private void TxtDemirbas_Validating(object sender, CancelEventArgs e)
         {
             Control control = sender as Control;
-            // An empty number is neither checked nor flagged, so it never makes HataVar report an
-            // error.
+            // An empty number is not checked, and an earlier error on it is cleared, so it never
+            // makes HataVar report an error.
             if (string.IsNullOrEmpty(control.Text))
+            {
+                errHataYakalayici.SetError(control, string.Empty);
                 return;
+            }
 
             // Excludes the row with id uyeId, so an edited member does not clash with its own
             // stored number. The query reads txtNumara directly, whatever control is passed in.

@@ -108,6 +108,8 @@ namespace Kutuphane
 			EklenenId = -1;
 			_ekleninceKapansin = ekleninceKapansin;
 			uiUyeEkleAyrintilar.CmbCinsiyet.SelectedIndex = 0;
+			uiSekme.OkumaButon.Visible = false;
+			uiSekme.KasaButon.Visible = false;
 		}
 
 		public UyeEkleGuncelle(int[] uyeId, bool okumaBilgisiSekmesi)
@@ -586,8 +588,11 @@ namespace Kutuphane
 				if (array != null)
 				{
 					// Only the first dropped file is used. A file that cannot be opened as an
-					// image is logged and the picture stays as it was.
-					pboxResim.Image = new Bitmap(array[0]);
+					// image is logged and the picture stays as it was. The file is read whole, so it
+					// stays free, and the picture before it is disposed.
+					Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(array[0])));
+					pboxResim.Image?.Dispose();
+					pboxResim.Image = resim;
 					pboxResim.Tag = "1";
 				}
 			}
@@ -631,10 +636,20 @@ namespace Kutuphane
 				Multiselect = false,
 				Title = "Fotoğraf Yükle"
 			};
-			if (openFileDialog.ShowDialog() == DialogResult.OK)
+			try
 			{
-				pboxResim.Image = new Bitmap(openFileDialog.FileName);
-				pboxResim.Tag = "1";
+				if (openFileDialog.ShowDialog() == DialogResult.OK)
+				{
+					// As with a dropped file: read whole, the picture before it disposed.
+					Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog.FileName)));
+					pboxResim.Image?.Dispose();
+					pboxResim.Image = resim;
+					pboxResim.Tag = "1";
+				}
+			}
+			catch (ArgumentException ex)
+			{
+				Logger.Error("Üye resmi seçilirken hata", ex);
 			}
 			openFileDialog.Dispose();
 		}

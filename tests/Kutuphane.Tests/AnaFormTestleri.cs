@@ -777,6 +777,46 @@ namespace Kutuphane.Tests
             Assert.Equal(Enum.GetValues(typeof(Filtre.Islemler)).Length, Filtre.IslemStringIkilileri.Count);
             Assert.Equal("Herhangi Alan içerMEZ ab", new Filtre { Islem = Filtre.Islemler.Icerir, Deger = "ab", Tersi = true }.FiltreAciklamasi);
             Assert.Equal("Adı ile başlar ab", new Filtre { Alan = "Adı", Islem = Filtre.Islemler.IleBaslar, Deger = "ab" }.FiltreAciklamasi);
+
+            // A number stays a number where "1.5" also reads as a day and month.
+            var kultur = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try { Assert.Equal(">1.5", Ifade(Filtre.Islemler.Buyuktur, "1.5")); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultur; }
+        }
+
+        [Fact]
+        public void ListeSorgulariSinifToplaminiOdenmemisBorcuVeAlanFiltresiniVerir()
+        {
+            // Two members of one class read a book each in March 2023; the first has a paid and an unpaid fine.
+            string sinifAdi = "Rapor " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var sinif = new Sinif { Ad = sinifAdi };
+            sinif.Add();
+            var emanetler = Enumerable.Range(0, 2).Select(i =>
+            {
+                var uye = new Uye { Adi = "Okur " + i, Soyadi = sinifAdi, Sinif = sinif, DogumTarihi = new DateTime(2012, 1, 1), KayitTarihi = DateTime.Today };
+                uye.Add();
+                var emanet = new Emanet { Kitap = Veri.Kitap, Uye = uye, BaslangicTarihi = new DateTime(2023, 3, 1), GetirilmesiGereken = new DateTime(2023, 3, 15), BitisTarihi = new DateTime(2023, 3, 10) };
+                emanet.Add();
+                return emanet;
+            }).ToList();
+            new Kasa { Uye = emanetler[0].Uye, Emanet = emanetler[0], Tutar = 5, Odenmedi = false, Tarih = new DateTime(2023, 3, 10) }.Add();
+            new Kasa { Uye = emanetler[0].Uye, Emanet = emanetler[0], Tutar = 2, Odenmedi = true, Tarih = new DateTime(2023, 3, 10) }.Add();
+
+            DataTable Oku(string sql) => Database.DtVeriCek(sql, new List<System.Data.SQLite.SQLiteParameter> { new System.Data.SQLite.SQLiteParameter("@BaslangicTarihi", "2023-03-01"), new System.Data.SQLite.SQLiteParameter("@BitisTarihi", "2023-03-31") });
+            DataRow Satir(Sayfa sayfa, string sutun) => Oku(sayfa.Value).Rows.Cast<DataRow>().Single(r => r[sutun].ToString() == sinifAdi);
+            Assert.Equal(2L, Convert.ToInt64(Satir(Sayfa.View2, "Sınıfı")["Okunan Kitap Sayısı"]));
+            Assert.Equal(2.0, Convert.ToDouble(Satir(Sayfa.View8, "Soyadı")["Toplam Borç"]));
+
+            // A field filter goes before GROUP BY and ORDER BY, and after a WHERE with AND.
+            Sayfa Filtreli(Sayfa sayfa, string alan, string deger)
+            {
+                sayfa.Filtreler = new ObservableCollection<Filtre> { new Filtre { Aktif = true, Alan = alan, Islem = Filtre.Islemler.EsittirString, Deger = deger } };
+                return sayfa;
+            }
+            Assert.Equal(new object[] { 2L }, Oku(Filtreli(Sayfa.View2, "Sınıfı", sinifAdi).GetSQL()).Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt64(r["Okunan Kitap Sayısı"])));
+            Assert.NotEmpty(Oku(Filtreli(Sayfa.Islemler, "Kitap", Veri.Kitap.KitapAdi).GetSQL()).Rows);
+            Assert.NotEmpty(Oku(Filtreli(Sayfa.View4, "Kitap", Veri.Kitap.KitapAdi).GetSQL()).Columns);
         }
 
         [Fact]

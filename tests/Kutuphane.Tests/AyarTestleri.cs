@@ -376,6 +376,9 @@ namespace Kutuphane.Tests
                 _f.UI(() => { Tus(grid, Keys.Down); YazVeEnter(grid, " "); });
                 Assert.Equal(yazarlar, Izgara(grid));
                 Assert.Equal(yazarlar, Adlar("SELECT ad FROM yazarlar ORDER BY id"));
+                // Delete with a cell of the new row selected deletes nothing.
+                _f.UI(() => { grid.ClearSelection(); grid.Rows[grid.NewRowIndex].Cells[1].Selected = true; typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) }); });
+                Assert.Equal(yazarlar, Adlar("SELECT ad FROM yazarlar ORDER BY id"));
             }
             finally
             {

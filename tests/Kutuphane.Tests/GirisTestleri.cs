@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
@@ -255,14 +256,14 @@ namespace Kutuphane.Tests
             _f.UI(() =>
             {
                 form.TxtKonu.Text = "Öneri";
-                form.TxtMesaj.Text = "Raporlara sınıf ekleyin";
+                form.TxtMesaj.Text = "Raporlara sınıf & %20 + ekleyin";
                 form.BtnGonder.PerformClick();
             });
             Assert.True(pencere.Wait(Sure));
 
             DataRow satir = InternetDatabase.Read("SELECT konu, mesaj, ekler FROM geribildirim").Rows.Cast<DataRow>().Last();
             Assert.Equal("Öneri", satir["konu"]);
-            Assert.Equal("Raporlara sınıf ekleyin", satir["mesaj"]);
+            Assert.Equal("Raporlara sınıf & %20 + ekleyin", satir["mesaj"]);
             Assert.Contains(ProgramFixture.KurumAdi, (string)satir["ekler"]);
             _f.UI(giris.Close);
         }
@@ -349,6 +350,14 @@ namespace Kutuphane.Tests
                 {
                     Assert.Equal("3", Kontrol(form, "lblSurum").Text);
                     Assert.Equal("Yeni raporlar", Kontrol(form, "rchYenilikler").Text);
+                    _f.MesajlariTemizle();
+                    ((Button)Kontrol(form, "btnYeniSurum")).PerformClick();
+                });
+                // The vendor has no update file: the failed download is reported, nothing is run.
+                Assert.True(SpinWait.SpinUntil(() => _f.SonMesaj?.Item2 == Sabit.MesajTipi.Hata, Sure));
+                _f.UI(() =>
+                {
+                    Assert.NotEqual("Tamamlandı", Kontrol(form, "lblYuzde").Text);
                     form.Close();
                 });
                 Assert.True(kontrol.Wait(Sure));

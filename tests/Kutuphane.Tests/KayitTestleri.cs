@@ -316,6 +316,7 @@ namespace Kutuphane.Tests
         {
             string ad = "Sunucu Kitabı " + Ek();
             InternetDatabase.Write("INSERT INTO kitaplar (isbn, ad, yazar, yayinevi, sayfa, tarih, aciklama, kategori) VALUES ('6051234567', '" + ad + "', 'Orhan Veli', 'Adam', 96, '1945-05-01', 'Şiirler', 'Şiir, Deneme')");
+            InternetDatabase.Write("INSERT INTO kitaplar (isbn, ad, yazar, yayinevi, sayfa, tarih, aciklama, kategori) VALUES ('6059876543', '" + ad + " 2', 'Orhan Veli', 'Adam', NULL, NULL, '', 'Şiir')");
             SayfaAc("Kitaplar");
             var form = Ac<KitapEkleGuncelle>(() => Liste.MenuYeniKayit_Click(DataGridOutlook.TabloTipi.Kitap, EventArgs.Empty));
             _p.UI(() =>
@@ -332,6 +333,11 @@ namespace Kutuphane.Tests
                 a.Barkod.Text = "9786051234566";
                 a.BtnBarkodAra.PerformClick();
                 Assert.Equal((ad, "Orhan Veli", "Adam"), (a.Kitap.Text, a.Yazar.Text, a.Yayinevi.Text));
+
+                // A record with no page count.
+                a.Barkod.Text = "6059876543";
+                a.BtnBarkodAra.PerformClick();
+                Assert.Equal(ad + " 2", a.Kitap.Text);
             });
             Kapat(form);
         }
@@ -364,6 +370,10 @@ namespace Kutuphane.Tests
                 a.TxtNumara.Text = numara;
                 Tikla(form, "btnKEKaydet");
                 Assert.StartsWith("Üye kayıt edilemedi", durum.Text);
+                // With the taken number cleared, the member is saved with no number.
+                a.TxtNumara.Text = "";
+                Tikla(form, "btnKEKaydet");
+                Assert.EndsWith("Başka Üye kayıt edildi!", durum.Text);
             });
             Kapat(form);
             DataRow uye = Satir("SELECT * FROM v_okuyucular WHERE [Numarası]=@n", "@n", numara);

@@ -26,6 +26,8 @@ namespace Kutuphane.DataGridViewSettings
         public KryptonOutlookGridGroupBox GrupKutusu;
         public OzelGridView Grid;
         private IContainer components;
+        // The right-click menu last shown; it is disposed when the next one is made.
+        private ContextMenuStrip sagTikMenusu;
         private Panel pnlTarihAraligi;
         private Label label3;
         private Label label1;
@@ -138,7 +140,8 @@ namespace Kutuphane.DataGridViewSettings
             // control sits on the form named "AnaForm".
             if (e.Button != MouseButtons.Right || e.RowIndex == -1 || this.ParentForm?.Name != "AnaForm") return;
 
-            ContextMenuStrip menu = new ContextMenuStrip();
+            sagTikMenusu?.Dispose();
+            ContextMenuStrip menu = sagTikMenusu = new ContextMenuStrip();
             ToolStripMenuItem guncelle = new ToolStripMenuItem("Görüntüle ve Güncelle");
             guncelle.Click += new EventHandler(this.MenuGuncelle_Click);
 

@@ -13,6 +13,9 @@ namespace Kutuphane.Formlar
 {
     public partial class Ayarlar : Form
     {
+        // The program code's right-click menu last shown (disposed when the next is made) and its copy tip.
+        private ContextMenuStrip _sagTikMenusu;
+        private ToolTip _kopyalandiIpucu;
         private readonly Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiGenel _uiGenel = new Kutuphane.Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiGenel();
         private readonly Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiIslem _uiIslem = new Kutuphane.Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiIslem();
         private readonly Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiKitap _uiKitap = new Kutuphane.Kullanici_Denetimleri.Ayar_Denetimleri.ayarUiKitap();
@@ -321,14 +324,14 @@ namespace Kutuphane.Formlar
             if (File.Exists(Path.Combine(Sabit.AppDataKonum, @"Resim\Logo", @"logo.png")))
                 using (var fs = new FileStream(Path.Combine(Sabit.AppDataKonum, @"Resim\Logo", @"logo.png"), FileMode.Open))
                 {
-                    var bitmap = new Bitmap(fs);
-                    _uiKurum.Logo = (Bitmap)bitmap.Clone();
+                    using (var bitmap = new Bitmap(fs))
+                        _uiKurum.Logo = (Bitmap)bitmap.Clone();
                 }
             if (File.Exists(Path.Combine(Sabit.AppDataKonum, @"Resim\Logo", @"icon.ico")))
                 using (var fs = new FileStream(Path.Combine(Sabit.AppDataKonum, @"Resim\Logo", @"icon.ico"), FileMode.Open))
                 {
-                    var bitmap = new Bitmap(fs);
-                    _uiKurum.Icon = (Bitmap)bitmap.Clone();
+                    using (var bitmap = new Bitmap(fs))
+                        _uiKurum.Icon = (Bitmap)bitmap.Clone();
                 }
 
             var kurum = new Tanim().Get().FirstOrDefault();
@@ -415,7 +418,8 @@ namespace Kutuphane.Formlar
         private void ProgramKoduTiklaninca(object sender, MouseEventArgs e)
         {
             if (e.Button != MouseButtons.Right) return;
-            var menu = new ContextMenuStrip();
+            _sagTikMenusu?.Dispose();
+            var menu = _sagTikMenusu = new ContextMenuStrip();
             var kopyala = new ToolStripMenuItem("Kopyala");
             menu.Items.Add(kopyala);
             kopyala.Click += Kopyala_Click;
@@ -425,7 +429,7 @@ namespace Kutuphane.Formlar
         private void Kopyala_Click(object sender, EventArgs e)
         {
             Clipboard.SetText(lblProgramKodu.Text);
-            var tooltip = new ToolTip { IsBalloon = true, ToolTipTitle = @"Kopyalandı!", ToolTipIcon = ToolTipIcon.Info };
+            var tooltip = _kopyalandiIpucu ??= new ToolTip { IsBalloon = true, ToolTipTitle = @"Kopyalandı!", ToolTipIcon = ToolTipIcon.Info };
             tooltip.Show(string.Empty, lblProgramKodu, 0, 0);
             tooltip.Show("Program kodu panoya kopyalandı.", lblProgramKodu, lblProgramKodu.Width / 2, lblProgramKodu.Height, 3000);
         }

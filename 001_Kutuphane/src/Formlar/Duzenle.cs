@@ -26,6 +26,7 @@ namespace Kutuphane.Formlar
 
         # region Özellikler
         private UiPanelDugmesi _seciliDugme;
+        private ContextMenuStrip _sagTikMenusu;
         Sayfa SeciliSayfa;
         #endregion
 
@@ -78,7 +79,9 @@ namespace Kutuphane.Formlar
                 return;
 
             // Sağ tıklanan hücreye ait bir ContextMenuStrip (sağ tıklama menüsü) oluşturuluyor
-            ContextMenuStrip strip = new ContextMenuStrip();
+            // The menu shown before is disposed.
+            _sagTikMenusu?.Dispose();
+            ContextMenuStrip strip = _sagTikMenusu = new ContextMenuStrip();
             ToolStripMenuItem item = new ToolStripMenuItem("Sil");
             item.Click += Sil_Click; // "Sil" butonunun Click olayı bağlanıyor
             strip.Items.AddRange(new ToolStripItem[] { item });
@@ -108,7 +111,8 @@ namespace Kutuphane.Formlar
             // selected.
             foreach (var cell in veriTablosu.TabloGridView.SelectedCells.OfType<DataGridViewCell>().OrderByDescending(x => x.RowIndex))
             {
-                if (dictSatirlar.ContainsKey(cell.RowIndex))
+                // The grid's new row has no record behind it.
+                if (dictSatirlar.ContainsKey(cell.RowIndex) || cell.OwningRow.IsNewRow)
                     continue;
                 // The id is read from column 0 of the bound table at the grid row's index. This
                 // relies on every query putting id first.
@@ -466,15 +470,9 @@ namespace Kutuphane.Formlar
                 veriTablosu.Tablo = Database.DtVeriCek(tiklananDugme.SorguCumlesi);
             }
 
-            // Kolonlar yüklendiğinde 'No' kolonu gizleniyor
-            veriTablosu.TabloGridView.DataBindingComplete += (_, args) =>
-            {
-                // Eğer 'No' adlı bir kolon varsa içindeki veriyi gösterme
-                if (!veriTablosu.TabloGridView.Columns.Contains("No"))
-                    return;
-                veriTablosu.TabloGridView.Columns["No"].ReadOnly = true;
-                veriTablosu.TabloGridView.Columns["No"].Visible = false;
-            };
+            // Kolonlar yüklendiğinde 'No' kolonu gizleniyor; the handler is attached once.
+            veriTablosu.TabloGridView.DataBindingComplete -= NoKolonunuGizle;
+            veriTablosu.TabloGridView.DataBindingComplete += NoKolonunuGizle;
             #endregion
 
             // The shelf box belongs only to the cabinet page and the grade buttons only to the
@@ -486,6 +484,15 @@ namespace Kutuphane.Formlar
             if (veriTablosu.TabloGridView.Columns["No"] == null)
                 return;
 
+            veriTablosu.TabloGridView.Columns["No"].Visible = false;
+        }
+
+        private void NoKolonunuGizle(object sender, DataGridViewBindingCompleteEventArgs args)
+        {
+            // Eğer 'No' adlı bir kolon varsa içindeki veriyi gösterme
+            if (!veriTablosu.TabloGridView.Columns.Contains("No"))
+                return;
+            veriTablosu.TabloGridView.Columns["No"].ReadOnly = true;
             veriTablosu.TabloGridView.Columns["No"].Visible = false;
         }
 

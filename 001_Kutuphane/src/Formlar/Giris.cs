@@ -287,8 +287,8 @@ namespace Kutuphane.Formlar
                     {
                         // The stream is closed when the using block ends, so the picture box gets
                         // the clone rather than the bitmap read from the stream.
-                        var clone = new Bitmap(fs);
-                        pboxLogo.Image = (Bitmap)clone.Clone();
+                        using (var clone = new Bitmap(fs))
+                            pboxLogo.Image = (Bitmap)clone.Clone();
                     }
                 }
 

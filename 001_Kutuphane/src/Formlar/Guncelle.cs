@@ -79,9 +79,12 @@ public partial class Guncelle : Form
 
     private void WebClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
     {
-        lblYuzde.Text = "Tamamlandı";
         try
         {
+            // A failed or cancelled download leaves no file to run: the message below is shown.
+            if (e.Error != null || e.Cancelled)
+                throw e.Error ?? new OperationCanceledException();
+            lblYuzde.Text = "Tamamlandı";
             System.Diagnostics.Process.Start(_destPath);
             Environment.Exit(0);
         }

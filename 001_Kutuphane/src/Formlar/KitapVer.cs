@@ -257,9 +257,10 @@ namespace Kutuphane.Formlar
                 return;
             }
 
-            // A new menu is built on every right-click. Its action applies to all selected rows,
-            // not only the clicked one.
-            var cms = new ContextMenuStrip();
+            // A new menu is built on every right-click, and the one before it disposed. Its action
+            // applies to all selected rows, not only the clicked one.
+            _sagTikMenusu?.Dispose();
+            var cms = _sagTikMenusu = new ContextMenuStrip();
             var menuitemSecimTersineCevir = new ToolStripMenuItem("Seçimi Tersine Çevir");
             menuitemSecimTersineCevir.Click += Secim_Click;
             cms.Items.AddRange(new ToolStripItem[] { menuitemSecimTersineCevir });
@@ -620,6 +621,7 @@ namespace Kutuphane.Formlar
         }
 
         private IContainer components;
+        private ContextMenuStrip _sagTikMenusu;
         private CueMetinKutusu txtSeciliUye;
         private Label label1;
         private Button btnSec;

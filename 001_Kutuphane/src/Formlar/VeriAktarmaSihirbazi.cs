@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using Kutuphane.Presenters;
@@ -202,7 +203,9 @@ namespace Kutuphane.Formlar
                 if (excelsutunlari.Length < 1 || veritabanisutunlari.Length < 1)
                     return;
 
-                // Rows are rebuilt on every visit to page 3, one per database column.
+                // Rows are rebuilt on every visit to page 3, one per database column; the old ones are disposed.
+                foreach (Control eski in tableLayout.Controls.Cast<Control>().ToList())
+                    eski.Dispose();
                 tableLayout.Controls.Clear();
                 tableLayout.ColumnStyles.Clear();
                 tableLayout.RowStyles.Clear();

@@ -24,8 +24,6 @@ namespace Kutuphane.Siniflar
             get
             {
                 string sOp = string.Empty;
-                // EsittirString has no case here, so for it sOp stays empty and the description
-                // reads as field and value with no verb between them.
                 switch (this.Islem)
                 {
                     case Filtre.Islemler.Icerir:
@@ -33,6 +31,7 @@ namespace Kutuphane.Siniflar
                         break;
 
                     case Filtre.Islemler.Esittir:
+                    case Filtre.Islemler.EsittirString:
                         sOp = Tersi ? "eşit DEĞİLDİR" : "eşittir";
                         break;
 
@@ -70,10 +69,11 @@ namespace Kutuphane.Siniflar
         {
             get
             {
-                // TryParse uses the current culture, so whether Deger counts as a date depends on
-                // the machine's regional settings; any text it accepts takes the #date# branch
-                // below instead of the number or string path.
-                bool bDate = DateTime.TryParse(this.Deger, out DateTime dt);
+                // A number is never taken for a date. Otherwise TryParse uses the current culture, so
+                // whether Deger counts as a date depends on the machine's regional settings; any
+                // text it accepts takes the #date# branch below instead of the string path.
+                DateTime dt = default;
+                bool bDate = !decimal.TryParse(this.Deger, NumberStyles.Float, CultureInfo.InvariantCulture, out _) && DateTime.TryParse(this.Deger, out dt);
                 // Single quotes are doubled so a value like O'Neil stays inside the quoted literal
                 // as 'O''Neil'. A null Deger stays null and concatenates as empty text.
                 string sDeger = this.Deger?.Replace("'", "''");

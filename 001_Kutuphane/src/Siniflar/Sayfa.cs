@@ -17,13 +17,13 @@ namespace Kutuphane.Siniflar
         public static Sayfa Kitaplar => new Sayfa("SELECT * FROM v_kitaplar", "kitaplar");
         public static Sayfa Uyeler => new Sayfa("SELECT * FROM v_okuyucular", "okuyucular");
         public static Sayfa View1 => new Sayfa("SELECT (SELECT count(emanet.id) FROM emanet WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi ) AS [Okunan Kitap Sayısı], (SELECT sum(kitaplar.sayfaSayisi) FROM emanet INNER JOIN kitaplar ON emanet.kitapID = kitaplar.id WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi) AS [Okunan Sayfa Sayısı],v_okuyucular.* from v_okuyucular WHERE [Okunan Kitap Sayısı]>0 ORDER BY [Okunan Kitap Sayısı] DESC,[Okunan Sayfa Sayısı] DESC,v_okuyucular.\"Sınıfı\"", "Liste1");
-        public static Sayfa View2 => new Sayfa("SELECT (SELECT count(emanet.id) FROM emanet WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi) AS [Okunan Kitap Sayısı],( SELECT sum(kitaplar.sayfaSayisi) FROM emanet INNER JOIN kitaplar ON emanet.kitapID = kitaplar.id WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi) AS [Okunan Sayfa Sayısı], v_okuyucular.\"Sınıfı\" FROM v_okuyucular WHERE [Okunan Kitap Sayısı]>0 GROUP BY v_okuyucular.\"Sınıfı\" ORDER BY [Okunan Kitap Sayısı] DESC ,[Okunan Sayfa Sayısı] DESC, v_okuyucular.\"Sınıfı\"", "Liste2");
+        public static Sayfa View2 => new Sayfa("SELECT sum((SELECT count(emanet.id) FROM emanet WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi)) AS [Okunan Kitap Sayısı],sum(( SELECT sum(kitaplar.sayfaSayisi) FROM emanet INNER JOIN kitaplar ON emanet.kitapID = kitaplar.id WHERE emanet.okuyucuID = v_okuyucular.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi)) AS [Okunan Sayfa Sayısı], v_okuyucular.\"Sınıfı\" FROM v_okuyucular GROUP BY v_okuyucular.\"Sınıfı\" HAVING [Okunan Kitap Sayısı]>0 ORDER BY [Okunan Kitap Sayısı] DESC ,[Okunan Sayfa Sayısı] DESC, v_okuyucular.\"Sınıfı\"", "Liste2");
         public static Sayfa View3 => new Sayfa("SELECT (SELECT count(emanet.id) FROM emanet WHERE emanet.kitapID = v_kitaplar.ID AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi) AS [Okunma Sayısı],v_kitaplar.* from v_kitaplar WHERE [Okunma Sayısı] >0 ORDER BY [Okunma Sayısı] DESC", "Liste3");
         public static Sayfa View4 => new Sayfa("SELECT * from v_emanet WHERE Gecikti = \"Evet\" AND Verildi BETWEEN @BaslangicTarihi AND @BitisTarihi ", "Liste4");
         public static Sayfa View5 => new Sayfa("SELECT * from v_emanet WHERE Gecikti <> \"Tamamlanmış\" AND Verildi BETWEEN @BaslangicTarihi AND @BitisTarihi", "Liste5");
         public static Sayfa View6 => new Sayfa("SELECT * from v_emanet WHERE \"Hasar Durumu\" = \"Hasarlı\"  AND Verildi BETWEEN @BaslangicTarihi AND @BitisTarihi ORDER BY Kitap", "Liste6");
         public static Sayfa View7 => new Sayfa("SELECT * FROM v_kitaplar WHERE Durum='Kayıp' AND \"Kayıt Tarihi\" BETWEEN @BaslangicTarihi AND @BitisTarihi ORDER BY \"Adı\"", "Liste7");
-        public static Sayfa View8 => new Sayfa("SELECT okuyucular.tc As [TC],okuyucular.adi as [Adı],okuyucular.soyadi as [Soyadı],okuyucular.numarasi as [Numarası],siniflar.ad as [Sınıfı],sum(kasa.tutar )as [Toplam Borç] from kasa INNER JOIN okuyucular on kasa.okuyucuID=okuyucular.id LEFT JOIN emanet on emanet.id=kasa.emanetID LEFT JOIN kitaplar on kitaplar.id=emanet.kitapID LEFT JOIN siniflar ON okuyucular.sinifi= siniflar.id WHERE (kasa.odenmedi <> '' OR kasa.odenmedi IS NOT NULL) AND kasa.tarih BETWEEN @BaslangicTarihi AND @BitisTarihi GROUP BY okuyucular.id", "Liste8");
+        public static Sayfa View8 => new Sayfa("SELECT okuyucular.tc As [TC],okuyucular.adi as [Adı],okuyucular.soyadi as [Soyadı],okuyucular.numarasi as [Numarası],siniflar.ad as [Sınıfı],sum(kasa.tutar )as [Toplam Borç] from kasa INNER JOIN okuyucular on kasa.okuyucuID=okuyucular.id LEFT JOIN emanet on emanet.id=kasa.emanetID LEFT JOIN kitaplar on kitaplar.id=emanet.kitapID LEFT JOIN siniflar ON okuyucular.sinifi= siniflar.id WHERE (kasa.odenmedi <> '' AND kasa.odenmedi IS NOT NULL) AND kasa.tarih BETWEEN @BaslangicTarihi AND @BitisTarihi GROUP BY okuyucular.id", "Liste8");
         public static Sayfa View9 => new Sayfa("SELECT * FROM v_kitaplar WHERE (Dolap IS NOT NULL OR Raf IS NOT NULL) AND \"Kayıt Tarihi\" BETWEEN @BaslangicTarihi AND @BitisTarihi ORDER BY Dolap,Raf,v_kitaplar.\"Raf Sıra\"", "Liste9");
         public static Sayfa View10 => new Sayfa("SELECT v_okuyucular.*,( SELECT count(emanet.id) FROM emanet WHERE emanet.okuyucuID = okuyucular.id AND emanet.baslangicTarihi BETWEEN @BaslangicTarihi AND @BitisTarihi) AS [Okuduğu Kitap Sayısı] FROM siniflar INNER JOIN okuyucular ON siniflar.id = okuyucular.sinifi INNER JOIN v_okuyucular ON okuyucular.id = v_okuyucular.ID ORDER BY siniflar.ad, [Okuduğu Kitap Sayısı] DESC", "Liste10");
         public Dictionary<string, bool> Columns { get; set; } = new Dictionary<string, bool>();
@@ -51,15 +51,21 @@ namespace Kutuphane.Siniflar
             }
 
             int filterCount = 1;
-
+            // The conditions go before GROUP BY / ORDER BY, in brackets, joined to a WHERE already there with AND.
+            int son = new[] { Value.IndexOf("GROUP BY", StringComparison.Ordinal), Value.IndexOf("ORDER BY", StringComparison.Ordinal) }.Where(x => x >= 0).DefaultIfEmpty(Value.Length).Min();
+            sql.Length = son;
+            // A WHERE of the query itself stands outside every bracket; one inside a sub-query does not count.
+            string taban = sql.ToString();
+            int where = taban.LastIndexOf("WHERE", StringComparison.Ordinal);
+            bool whereVar = where >= 0 && taban.Take(where).Count(c => c == '(') == taban.Take(where).Count(c => c == ')');
 
             foreach (Filtre filtre in Filtreler)
             {
                 if (filtre.Aktif && (!string.IsNullOrEmpty(filtre.Alan)))
                 {
-                    if (!sql.ToString().Contains("WHERE"))
+                    if (filterCount == 1)
                     {
-                        sql.Append(" WHERE ");
+                        sql.Append(whereVar ? " AND (" : " WHERE (");
                     }
 
                     if (filterCount != 1)
@@ -72,7 +78,11 @@ namespace Kutuphane.Siniflar
                 }
 
             }
-            return sql.ToString();
+            if (filterCount != 1)
+            {
+                sql.Append(") ");
+            }
+            return sql.Append(Value.Substring(son)).ToString();
         }
 
         public string GetFilterString()
