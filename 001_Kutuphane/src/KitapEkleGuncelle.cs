@@ -260,7 +260,7 @@ namespace Kutuphane {
                         Image resim = File.Exists(kitapResim) ? Image.FromStream(new MemoryStream(File.ReadAllBytes(kitapResim))) : Resources.kitap;
                         pboxResim.Image?.Dispose();    // Önceki resim bırakılır, dosya kilitli kalmaz.
                         pboxResim.Image = resim;
-                        pboxResim.Tag = "1";
+                        pboxResim.Tag = File.Exists(kitapResim) ? "1" : "0";    // Yer tutucu resim kitabın resmi olarak kaydedilmez.
                     }
                     else
                         pboxResim.Image = Resources.kitap;
