@@ -456,14 +456,13 @@ namespace Kutuphane {
                 };
                 kitap.SetTurler(uiKitapAyrinti.Turler);
                 Kitaplar[0] = kitap;
-                EklenenId = kitap.Add();
-                if(EklenenId != -1 && pboxResim.Tag?.ToString() == "1") {    // Sunucu resmi kaydın numarasıyla sakladığı için resim eklenen kitaba güncellemeyle yazılır.
+                if(pboxResim.Tag?.ToString() == "1") {    // Seçilen resim kayıtla gider; sunucu onu yeni kaydın numarasıyla saklar.
                     using(MemoryStream ms = new MemoryStream()) {
                         pboxResim.Image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
                         kitap.Resim = Convert.ToBase64String(ms.ToArray());
                     }
-                    kitap.Update();
                 }
+                EklenenId = kitap.Add();
                 if(EklenenId == -1) {
                     PanelYazisi(Color.Tomato, "Kitap kayıt edilemedi. Hataları giderip tekrar deneyin.");
                     return;

@@ -498,18 +498,16 @@ namespace Kutuphane
 			};
 			if (!uiUyeEkleAyrintilar.HataVar())
 			{
-				EklenenId = Uyeler[0].Add();
-				// The server files the picture under the record's id, so a chosen picture is
-				// written to the new member by an update.
-				if (EklenenId != -1 && pboxResim.Tag?.ToString() == "1")
+				// A chosen picture goes with the record; the server files it under the new id.
+				if (pboxResim.Tag?.ToString() == "1")
 				{
 					using (MemoryStream memoryStream = new MemoryStream())
 					{
 						pboxResim.Image.Save(memoryStream, System.Drawing.Imaging.ImageFormat.Jpeg);
 						Uyeler[0].Resim = Convert.ToBase64String(memoryStream.ToArray());
 					}
-					Uyeler[0].Update();
 				}
+				EklenenId = Uyeler[0].Add();
 				if (EklenenId != -1)
 				{
 					// When the main grid is showing members, the new row is appended so it appears
