@@ -38,7 +38,7 @@ namespace Kutuphane
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
                 Name = "dtgVeri"
             };
-            TabloGridView.ColumnHeaderMouseClick += DtgVeri_ColumnHeaderMouseClick_1;
+            TabloGridView.ColumnHeaderMouseClick += TabloGridView_ColumnHeaderMouseClick;
             TabloGridView.ColumnAdded += (s, e) =>
             {
                 if (e.Column.SortMode == DataGridViewColumnSortMode.Automatic)
@@ -132,7 +132,7 @@ namespace Kutuphane
         /// <summary>
         /// Başlığa tıklanan veri sütununa göre sıralar; aynı sütuna yeniden tıklamak yönü çevirir.
         /// </summary>
-        public void DtgVeri_ColumnHeaderMouseClick_1(object sender, DataGridViewCellMouseEventArgs e)
+        public void TabloGridView_ColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex < 0 || e.Button != MouseButtons.Left)
                 return;

@@ -53,7 +53,7 @@ namespace Kutuphane.DataGridViewSettings
             this.Grid.CellDoubleClick += this.Grid_CellDoubleClick;
             // The search toolbar is added last, so it docks above the date-range panel and the
             // group box.
-            this.AramaKutusu = new Siniflar.Arama2(this).getAramaKutusu();
+            this.AramaKutusu = new Siniflar.TabloAramasi(this).getAramaKutusu();
             AramaKutusu.Dock = DockStyle.Top;
             this.Controls.Add(this.AramaKutusu);
             this.Grid.CellMouseClick += this.Grid_CellMouseClick;

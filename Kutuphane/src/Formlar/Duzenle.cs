@@ -57,7 +57,7 @@ namespace Kutuphane.Formlar
             veriTablosu.TabloGridView.CellEndEdit += TabloGridView_CellEndEdit;
             veriTablosu.TabloGridView.CellEnter += TabloGridView_CellEnter;
 
-            veriTablosu.TabloGridView.ColumnHeaderMouseClick -= veriTablosu.DtgVeri_ColumnHeaderMouseClick_1;
+            veriTablosu.TabloGridView.ColumnHeaderMouseClick -= veriTablosu.TabloGridView_ColumnHeaderMouseClick;
             veriTablosu.TabloGridView.KeyDown += TabloGridView_KeyDown;
         }
 

@@ -104,7 +104,7 @@ namespace Kutuphane.Siniflar
         public void HemenAra()
         {
             if (SeciliSayfa == null) return;
-            Arama2.AramaFiltresiKoy(SeciliSayfa, _txtArama.Text, string.Empty);
+            TabloAramasi.AramaFiltresiKoy(SeciliSayfa, _txtArama.Text, string.Empty);
             AnaForm.SayfaYoneticisi.FiltreleriUygula();
         }
 

@@ -11,12 +11,12 @@ namespace Kutuphane.Siniflar
     /// Bir DataGridOutlook'un arama çubuğu: aranan metin, seçili sayfaya arama filtresi olarak
     /// eklenir (varsa yenisiyle değiştirilir) ve tablo yeniden filtrelenir.
     /// </summary>
-    public class Arama2
+    public class TabloAramasi
     {
         private readonly DataGridOutlook _dataGrid;
         private readonly AramaToolbari _aramaKutusu = new AramaToolbari();
 
-        public Arama2(DataGridOutlook dataGrid)
+        public TabloAramasi(DataGridOutlook dataGrid)
         {
             _dataGrid = dataGrid;
             _aramaKutusu.AramaIstendi += AramaKutusu_AramaIstendi;
