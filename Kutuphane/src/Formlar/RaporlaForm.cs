@@ -22,7 +22,7 @@ namespace Kutuphane.Formlar
     public class RaporlaForm : Form
     {
         /// <summary>
-        /// Biçim adı, dosya filtresi ve varsayılan uzantı.
+        /// Biçim adı, düğme yazısı ve dosya filtresi.
         /// </summary>
         private static readonly (string Bicim, string Baslik, string Filtre)[] Bicimler =
         {
