@@ -167,8 +167,8 @@ namespace WebApi.DAL
                 SQLiteTransaction transaction = conn.BeginTransaction();
                 try
                 {
-                    var selam = Regex.Split(dosya, @"\r\n|\r|\n").ToArray();
-                    foreach (string s in selam)
+                    var satirlar = Regex.Split(dosya, @"\r\n|\r|\n").ToArray();
+                    foreach (string s in satirlar)
                     {
                         using (SQLiteCommand cmd = new SQLiteCommand(s, conn))
                         {

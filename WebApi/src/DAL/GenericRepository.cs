@@ -139,9 +139,9 @@ namespace WebApi.DAL
                 return string.Empty;
 
             sql = sql.ToLowerInvariant();
-            var first = sql.Split(' ');
-            int pos = Array.IndexOf(first, "from");
-            return first[pos + 2].Trim();
+            var words = sql.Split(' ');
+            int pos = Array.IndexOf(words, "from");
+            return words[pos + 2].Trim();
         }
 
         public async Task DeleteRowAsync(int Id)

@@ -135,10 +135,10 @@ namespace WebApi.DAL
                             entity.Raf.Dolap = new Entities.Dolap { Ad = string.Empty };
                         }
                         await dolapRepository.InsertAsync(entity.Raf.Dolap).ConfigureAwait(false);
-                        var d = await dolapRepository.GetAsync(
+                        var dolaplar = await dolapRepository.GetAsync(
                             new Dictionary<string, string> { { "ad", "@Ad" } },
                             new { entity.Raf.Dolap.Ad }).ConfigureAwait(false);
-                        int DolapId = d.First().Id;
+                        int DolapId = dolaplar.First().Id;
 
                         entity.Raf.Dolap.Id = DolapId;
                         await rafRepository.InsertAsync(entity.Raf).ConfigureAwait(false);

@@ -38,11 +38,10 @@
           /// </summary>
           protected override Type[] GetRelations()
           {
-              Type[] types =
+              return new Type[]
               {
                   typeof(Uye), typeof(Sinif), typeof(Entities.Kullanici)
               };
-              return types;
           }
   
           /// <summary>

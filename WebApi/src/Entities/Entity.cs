@@ -136,8 +136,7 @@ namespace WebApi.Entities
             client.Dispose();
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var Result= response.Content.ReadAsStringAsync().Result;
-                return Convert.ToInt32(Result);
+                return Convert.ToInt32(response.Content.ReadAsStringAsync().Result);
             }
             return -1;
 
@@ -150,8 +149,7 @@ namespace WebApi.Entities
             client.Dispose();
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var Result = response.Content.ReadAsStringAsync().Result;
-                return Convert.ToInt32(Result);
+                return Convert.ToInt32(response.Content.ReadAsStringAsync().Result);
             }
             return -1;
 
@@ -164,8 +162,7 @@ namespace WebApi.Entities
             client.Dispose();
             if (response.StatusCode == HttpStatusCode.OK)
             {
-                var Result = response.Content.ReadAsStringAsync().Result;
-                return Convert.ToInt32(Result);
+                return Convert.ToInt32(response.Content.ReadAsStringAsync().Result);
             }
             return -1;
 
