@@ -54,7 +54,7 @@ namespace Kutuphane {
             _kitapID = kitapId;
             Kitaplar = new List<Kitap>();
             foreach(var id in kitapId) {
-                Kitaplar.Add(new Kitap().GetById(id) as Kitap);
+                Kitaplar.Add(new Kitap().GetById(id));
             }
             if(Kitaplar.Count < 1)
                 return;
@@ -122,8 +122,7 @@ namespace Kutuphane {
                     lblYayinEvi.Text = kutu.Text;
                 }
                 else if(sutun == "kitapTuru") {
-                    var turler = dt.Rows[0][0].ToString().Split(',');
-                    uiKitapAyrinti.Turler = turler;
+                    uiKitapAyrinti.Turler = dt.Rows[0][0].ToString().Split(',');
                 } else {
                     kutu.Text = dt.Rows[0][0].ToString();
                     if(sutun == "kitapAdi")
@@ -318,13 +317,13 @@ namespace Kutuphane {
                 return;
             switch(kontrol.Name) {
                 case "txtKitap":
-                    lblKitapAdi.Text = kontrol.Text.ToString();
+                    lblKitapAdi.Text = kontrol.Text;
                     break;
                 case "txtYazar":
-                    lblYazar.Text = kontrol.Text.ToString();
+                    lblYazar.Text = kontrol.Text;
                     break;
                 case "txtYayinevi":
-                    lblYayinEvi.Text = kontrol.Text.ToString();
+                    lblYayinEvi.Text = kontrol.Text;
                     break;
             }
         }
@@ -371,7 +370,7 @@ namespace Kutuphane {
                     CueMetinKutusu kutu = deger.Value;
                     PropertyInfo prop = typeof(Kitap).GetProperty(deger.Key);
                     if(DegismisMi(kutu))
-                       prop.SetValue(kitap, Convert.ChangeType(kutu.Text.ToString(), prop.PropertyType));
+                       prop.SetValue(kitap, Convert.ChangeType(kutu.Text, prop.PropertyType));
                 }
                 if(DegismisMi(ayrinti.Yazar)) {
                     Yazar yaz = new Yazar() { Ad = ayrinti.Yazar.Text };
@@ -425,8 +424,8 @@ namespace Kutuphane {
         }
         private void KitapEkle() {
             int rafId = uiKitapAyrinti.RafId > 0 ? uiKitapAyrinti.RafId : -1;
-            int t;
-            if (string.IsNullOrEmpty(uiKitapAyrinti.SayfaSayisi.Text) || !int.TryParse(uiKitapAyrinti.SayfaSayisi.Text, out t))
+            int sayfaSayisi;
+            if (string.IsNullOrEmpty(uiKitapAyrinti.SayfaSayisi.Text) || !int.TryParse(uiKitapAyrinti.SayfaSayisi.Text, out sayfaSayisi))
                 uiKitapAyrinti.SayfaSayisi.Text = "0";
             if (string.IsNullOrEmpty(uiKitapAyrinti.BasimYili.Text))
                 uiKitapAyrinti.BasimYili.Text = "0";
@@ -534,9 +533,9 @@ namespace Kutuphane {
 
         private void FormYeniKitap_DragDrop(object sender, DragEventArgs e) {
             try {
-                var path = (string[])e.Data.GetData(DataFormats.FileDrop);
-                if(path != null) {
-                    Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(path[0])));
+                var dosyalar = (string[])e.Data.GetData(DataFormats.FileDrop);
+                if(dosyalar != null) {
+                    Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(dosyalar[0])));
                     pboxResim.Image?.Dispose();
                     pboxResim.Image = resim;
                     pboxResim.Tag = "1";

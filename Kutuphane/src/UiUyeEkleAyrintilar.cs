@@ -62,9 +62,9 @@ namespace Kutuphane
         /// </summary>
         public bool HataVar()
         {
-            TxtKitap_Validating(txtAd, new CancelEventArgs());
-            TxtKitap_Validating(txtSoyad, new CancelEventArgs());
-            TxtDemirbas_Validating(txtNumara, new CancelEventArgs());
+            TxtAdSoyad_Validating(txtAd, new CancelEventArgs());
+            TxtAdSoyad_Validating(txtSoyad, new CancelEventArgs());
+            TxtNumara_Validating(txtNumara, new CancelEventArgs());
 
             // Scans only direct children, which is where all the validated boxes sit. A copy is
             // scanned: Mono's ErrorProvider adds its icon controls to Controls while GetError runs.
@@ -85,7 +85,7 @@ namespace Kutuphane
             // only one icon shows.
             errDogruYakalayici.SetError(control, "Başarılı!");
         }
-        private void TxtKitap_Validating(object sender, CancelEventArgs e)
+        private void TxtAdSoyad_Validating(object sender, CancelEventArgs e)
         {
             Control control = sender as Control;
             if (control.Text == string.Empty)
@@ -103,7 +103,7 @@ namespace Kutuphane
             Validate_Basarili(control);
         }
 
-        private void TxtDemirbas_Validating(object sender, CancelEventArgs e)
+        private void TxtNumara_Validating(object sender, CancelEventArgs e)
         {
             Control control = sender as Control;
             // An empty number is not checked, and an earlier error on it is cleared, so it never
@@ -141,10 +141,8 @@ namespace Kutuphane
 
                 // Contains-match plus equal length means a case-insensitive whole match. For
                 // example, typing "9a" with "9A" in the source changes the text to "9A".
-                int a = list.FindIndex(t => t.IndexOf(txtBox.Text, StringComparison.InvariantCultureIgnoreCase) >= 0 && t.Length == txtBox.Text.Length);
-                string newValue = a != -1 ? txtBox.AutoCompleteCustomSource[a] : txtBox.Text;
-
-                txtBox.Text = newValue;
+                int eslesen = list.FindIndex(t => t.IndexOf(txtBox.Text, StringComparison.InvariantCultureIgnoreCase) >= 0 && t.Length == txtBox.Text.Length);
+                txtBox.Text = eslesen != -1 ? txtBox.AutoCompleteCustomSource[eslesen] : txtBox.Text;
             }
         }
         private ToolTip _hint;
@@ -353,7 +351,7 @@ namespace Kutuphane
             this.txtNumara.TabIndex = 4;
             this.txtNumara.KeyPress += new KeyPressEventHandler(this.txtNumara_KeyPress);
             this.txtNumara.Leave += new EventHandler(this.txtNumara_Leave);
-            this.txtNumara.Validating += new CancelEventHandler(this.TxtDemirbas_Validating);
+            this.txtNumara.Validating += new CancelEventHandler(this.TxtNumara_Validating);
             // 
             // txtSinif
             // 
@@ -383,7 +381,7 @@ namespace Kutuphane
             this.txtSoyad.Name = "txtSoyad";
             this.txtSoyad.Size = new Size(551, 23);
             this.txtSoyad.TabIndex = 2;
-            this.txtSoyad.Validating += new CancelEventHandler(this.TxtKitap_Validating);
+            this.txtSoyad.Validating += new CancelEventHandler(this.TxtAdSoyad_Validating);
             // 
             // txtAd
             // 
@@ -398,7 +396,7 @@ namespace Kutuphane
             this.txtAd.Name = "txtAd";
             this.txtAd.Size = new Size(551, 23);
             this.txtAd.TabIndex = 1;
-            this.txtAd.Validating += new CancelEventHandler(this.TxtKitap_Validating);
+            this.txtAd.Validating += new CancelEventHandler(this.TxtAdSoyad_Validating);
             // 
             // errHataYakalayici
             // 

@@ -138,23 +138,23 @@ namespace Kutuphane
 					inQuery = string.Join(",", UyeId);
 				}
 				veriTablosu.Tablo = Database.DtVeriCek("SELECT v_kitaplar.*,emanet.baslangicTarihi as [Başlangıç Tarihi], emanet.getirilmesiGereken as [Getirmesi Gereken Tarih], emanet.bitisTarihi as [Bitiş Tarihi],CASE emanet.hasardurum WHEN 1 THEN 'HASARLI' WHEN 2 THEN 'KAYIP' ELSE 'HASARSIZ' END  as [Hasar Durum] FROM v_kitaplar INNER JOIN emanet ON v_kitaplar.ID=emanet.kitapID INNER JOIN okuyucular ON emanet.okuyucuID=okuyucular.id where okuyucular.id IN(" + inQuery + ")");
-				ContextMenu cm3 = new ContextMenu();
-				MenuItem item3 = new MenuItem("Tüm listeyi raporla");
-				item3.Click += delegate
+				ContextMenu okumaMenu = new ContextMenu();
+				MenuItem okumaMenuItem = new MenuItem("Tüm listeyi raporla");
+				okumaMenuItem.Click += delegate
 				{
 					new Formlar.RaporlaForm(veriTablosu.TabloGridView).ShowDialog();
 				};
-				cm3.MenuItems.Add(item3);
-				veriTablosu.ContextMenu = cm3;
+				okumaMenu.MenuItems.Add(okumaMenuItem);
+				veriTablosu.ContextMenu = okumaMenu;
 				kasaTablosu.Tablo = Database.DtVeriCek("select kasa.id as Id,kitaplar.barkod as Barkod,kitaplar.demirbas as [Demirbaş No],kitaplar.kitapAdi as [Kitap Adı],emanet.baslangicTarihi as [Başlangıç Tarihi],emanet.bitisTarihi as [Bitiş Tarihi],CASE emanet.hasardurum WHEN 1 THEN 'Hasarlı' WHEN 2 THEN 'Kayıp' ELSE 'Hasarsız' END as [Hasar Durumu],kasa.tutar as Tutar,CASE kasa.odenmedi WHEN '' THEN 'ÖDENDİ' ELSE 'ÖDENMEDİ' END as [Ödeme Durumu],kasa.tarih as [Düzenleme Tarihi],kasa.ekleyen as Ekleyen from kasa INNER JOIN okuyucular on kasa.okuyucuID=okuyucular.id LEFT JOIN emanet on emanet.id=kasa.emanetID LEFT JOIN kitaplar on kitaplar.id=emanet.kitapID WHERE okuyucular.id IN(" + inQuery + ") ");
-				ContextMenu cm2 = new ContextMenu();
-				MenuItem item2 = new MenuItem("Tüm listeyi raporla");
-				item2.Click += delegate
+				ContextMenu kasaMenu = new ContextMenu();
+				MenuItem kasaMenuItem = new MenuItem("Tüm listeyi raporla");
+				kasaMenuItem.Click += delegate
 				{
 					new Formlar.RaporlaForm(kasaTablosu.TabloGridView).ShowDialog();
 				};
-				cm2.MenuItems.Add(item2);
-				kasaTablosu.ContextMenu = cm2;
+				kasaMenu.MenuItems.Add(kasaMenuItem);
+				kasaTablosu.ContextMenu = kasaMenu;
 				// The photo is shown and saved only when exactly one member is selected. A stored
 				// photo is Base64 image bytes. Tag is 1 when one was loaded and 0 when the
 				// placeholder is shown.
@@ -186,17 +186,17 @@ namespace Kutuphane
 					uiUyeEkleAyrintilar.TxtTc.CueText = "Görmeye Yetkiniz Yok";
 				}
 				uiUyeEkleAyrintilar.uyeId = UyeId[0];
-				veriTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted1;
-				kasaTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted;
+				veriTablosu.veriTablosuArkaci.RunWorkerCompleted += VeriTablosuArkaci_RunWorkerCompleted;
+				kasaTablosu.veriTablosuArkaci.RunWorkerCompleted += KasaTablosuArkaci_RunWorkerCompleted;
 			}
 		}
 
-		private void VeriTablosuArkaci_RunWorkerCompleted1(object sender, RunWorkerCompletedEventArgs e)
+		private void VeriTablosuArkaci_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			DataGridAyarYoneticisi.DgDurumlariYerlestir(veriTablosu.TabloGridView, "Tablo_UyeEkleGuncelle.json", false);
 		}
 
-		private void VeriTablosuArkaci_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		private void KasaTablosuArkaci_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
 		{
 			DataGridAyarYoneticisi.DgDurumlariYerlestir(kasaTablosu.TabloGridView, "Tablo_UyeKasa.json", false);
 		}
@@ -278,7 +278,7 @@ namespace Kutuphane
 			PnlSekme_Resize(uiSekme, EventArgs.Empty);
 			EventBagla();
 			// Opens on the reading-history tab only when the constructor asked for it.
-			SekmeButon_Click((_okumaBilgisi ? uiSekme.OkumaButon : uiSekme.AyrintiButon) as Button, EventArgs.Empty);
+			SekmeButon_Click(_okumaBilgisi ? uiSekme.OkumaButon : uiSekme.AyrintiButon, EventArgs.Empty);
 			rchOzet.Font = new Font("Arial", 12f);
 		}
 
@@ -305,15 +305,15 @@ namespace Kutuphane
 			_seciliButon = button;
 			foreach (Control control in uiSekme.Controls)
 			{
-				Color color = Color.FromArgb(236, 236, 236);
-				Color color2 = Color.Black;
+				Color backColor = Color.FromArgb(236, 236, 236);
+				Color foreColor = Color.Black;
 				if (control == button)
 				{
-					color = Color.Gray;
-					color2 = Color.White;
+					backColor = Color.Gray;
+					foreColor = Color.White;
 				}
-				control.BackColor = color;
-				control.ForeColor = color2;
+				control.BackColor = backColor;
+				control.ForeColor = foreColor;
 			}
 			// pnlAna holds only the current tab's view.
 			pnlAna.Controls.Clear();
@@ -403,46 +403,46 @@ namespace Kutuphane
 				PanelYazisi(Color.Tomato, "Üyeler güncellenemedi. Hataları giderip tekrar deneyin.");
 				return;
 			}
-			UiUyeEkleAyrintilar arg = uiUyeEkleAyrintilar;
+			UiUyeEkleAyrintilar ayrinti = uiUyeEkleAyrintilar;
 			foreach (Uye uye in Uyeler)
 			{
 				// Keys are looked up as Uye property names by reflection, so they must match
 				// exactly. Convert.ChangeType turns the box text into the property's type.
 				Dictionary<string, CueMetinKutusu> dictionary = new Dictionary<string, CueMetinKutusu>
 				{
-					{ "TC", arg.TxtTc },
-					{ "Adi", arg.TxtAd },
-					{ "Soyadi", arg.TxtSoyad },
-					{ "Numarasi", arg.TxtNumara },
-					{ "Telefon", arg.TxtTelefon },
-					{ "OzelAlan", arg.TxtGruplama }
+					{ "TC", ayrinti.TxtTc },
+					{ "Adi", ayrinti.TxtAd },
+					{ "Soyadi", ayrinti.TxtSoyad },
+					{ "Numarasi", ayrinti.TxtNumara },
+					{ "Telefon", ayrinti.TxtTelefon },
+					{ "OzelAlan", ayrinti.TxtGruplama }
 				};
 				foreach (KeyValuePair<string, CueMetinKutusu> item in dictionary)
 				{
-					CueMetinKutusu value = item.Value;
+					CueMetinKutusu kutu = item.Value;
 					PropertyInfo property = typeof(Uye).GetProperty(item.Key);
-					if (DegismisMi(value))
+					if (DegismisMi(kutu))
 					{
-						property.SetValue(uye, Convert.ChangeType(value.Text.ToString(), property.PropertyType));
+						property.SetValue(uye, Convert.ChangeType(kutu.Text, property.PropertyType));
 					}
 				}
-				if (DegismisMi(arg.TxtSinif))
+				if (DegismisMi(ayrinti.TxtSinif))
 				{
 					// A class is added from the box text and assigned to the member.
 					Sinif sinif = new Sinif
 					{
-						Ad = arg.TxtSinif.Text
+						Ad = ayrinti.TxtSinif.Text
 					};
 					sinif.Add();
 					uye.Sinif = sinif;
 				}
-				if (arg.DtDogumTarihi.Value != arg.DtDogumTarihi.MinDate)
+				if (ayrinti.DtDogumTarihi.Value != ayrinti.DtDogumTarihi.MinDate)
 				{
-					uye.DogumTarihi = arg.DtDogumTarihi.Value;
+					uye.DogumTarihi = ayrinti.DtDogumTarihi.Value;
 				}
-				if (arg.CmbCinsiyet.SelectedIndex != -1)
+				if (ayrinti.CmbCinsiyet.SelectedIndex != -1)
 				{
-					uye.Cinsiyet = (Uye.Cins)(arg.CmbCinsiyet.SelectedIndex + 1);
+					uye.Cinsiyet = (Uye.Cins)(ayrinti.CmbCinsiyet.SelectedIndex + 1);
 				}
 				// With a single member the picture is always re-encoded as JPEG and stored,
 				// including the placeholder image.
@@ -582,13 +582,13 @@ namespace Kutuphane
 		{
 			try
 			{
-				string[] array = (string[])e.Data.GetData(DataFormats.FileDrop);
-				if (array != null)
+				string[] dosyalar = (string[])e.Data.GetData(DataFormats.FileDrop);
+				if (dosyalar != null)
 				{
 					// Only the first dropped file is used. A file that cannot be opened as an
 					// image is logged and the picture stays as it was. The file is read whole, so it
 					// stays free, and the picture before it is disposed.
-					Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(array[0])));
+					Image resim = Image.FromStream(new MemoryStream(File.ReadAllBytes(dosyalar[0])));
 					pboxResim.Image?.Dispose();
 					pboxResim.Image = resim;
 					pboxResim.Tag = "1";
@@ -602,18 +602,18 @@ namespace Kutuphane
 
 		private void PnlSekme_Resize(object sender, EventArgs e)
 		{
-			int num = 0;
+			int fazlaliklar = 0;
 			if (!uiSekme.KasaButon.Visible)
 			{
-				num += uiSekme.KasaButon.Width;
+				fazlaliklar += uiSekme.KasaButon.Width;
 			}
 			if (!uiSekme.OkumaButon.Visible)
 			{
-				num += uiSekme.OkumaButon.Width;
+				fazlaliklar += uiSekme.OkumaButon.Width;
 			}
 			// Widths of hidden tab buttons are subtracted so the visible ones are centred.
 			// Example: panel 804, control 328, hidden 100 gives x = 402 − 114 = 288.
-			uiSekme.Location = new Point(pnlSekme.Width / 2 - (uiSekme.Width - num) / 2, pnlSekme.Height / 2 - uiSekme.Height / 2);
+			uiSekme.Location = new Point(pnlSekme.Width / 2 - (uiSekme.Width - fazlaliklar) / 2, pnlSekme.Height / 2 - uiSekme.Height / 2);
 			UstYaziSigdir();
 		}
 

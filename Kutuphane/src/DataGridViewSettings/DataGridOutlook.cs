@@ -282,39 +282,39 @@ namespace Kutuphane.DataGridViewSettings
                 // Spaces in the title become '+' in the query string.
                 Process.Start("http://www.amazon.com/s/ref=nb_sb_noss?url=search-alias%3Dstripbooks&field-keywords=" + this.Grid.SelectedRows[0].Cells["Adı"].Value.ToString().Replace(" ", "+"));
             };
-            ToolStripMenuItem googleda = new ToolStripMenuItem("Goodreads");
-            googleda.Click += (sender, e) =>
+            ToolStripMenuItem goodreadsta = new ToolStripMenuItem("Goodreads");
+            goodreadsta.Click += (sender, e) =>
             {
                 if (this.Tip != TabloTipi.Kitap) return;
                 Process.Start("http://www.goodreads.com/search?q=" + this.Grid.SelectedRows[0].Cells["Adı"].Value.ToString().Replace(" ", "+") + "&search%5Bsource%5D=goodreads&search_type=books&tab=books");
             };
 
-            ToolStripMenuItem s = new ToolStripMenuItem("Google Books");
-            s.Click += (sender, e) =>
+            ToolStripMenuItem googleBooks = new ToolStripMenuItem("Google Books");
+            googleBooks.Click += (sender, e) =>
             {
                 if (this.Tip != TabloTipi.Kitap) return;
                 // Author and title are each wrapped in quotes so the search matches them as
                 // phrases.
                 Process.Start("http://www.google.com/search?tbm=bks&q=inauthor:%22" + this.Grid.SelectedRows[0].Cells["Yazar"].Value.ToString().Replace(" ", "+") + "%22+intitle:%22" + this.Grid.SelectedRows[0].Cells["Adı"].Value.ToString().Replace(" ", "+") + "%22");
             };
-            ToolStripMenuItem s2 = new ToolStripMenuItem("Google Görseller");
-            s2.Click += (sender, e) =>
+            ToolStripMenuItem googleGorseller = new ToolStripMenuItem("Google Görseller");
+            googleGorseller.Click += (sender, e) =>
             {
                 if (this.Tip != TabloTipi.Kitap) return;
                 Process.Start("http://www.google.com/search?q=%22" + this.Grid.SelectedRows[0].Cells["Adı"].Value.ToString().Replace(" ", "+") + "%22&tbm=isch");
             };
-            ToolStripMenuItem s3 = new ToolStripMenuItem("Google Web Arama");
-            s3.Click += (sender, e) =>
+            ToolStripMenuItem googleWebArama = new ToolStripMenuItem("Google Web Arama");
+            googleWebArama.Click += (sender, e) =>
             {
                 if (this.Tip != TabloTipi.Kitap) return;
                 Process.Start("http://www.google.com/search?q=inauthor:%22" + this.Grid.SelectedRows[0].Cells["Yazar"].Value.ToString().Replace(" ", "+") + "%22+intitle:%22" + this.Grid.SelectedRows[0].Cells["Adı"].Value.ToString().Replace(" ", "+") + "%22");
             };
 
             itemler.Add(amazonda);
-            itemler.Add(googleda);
-            itemler.Add(s);
-            itemler.Add(s2);
-            itemler.Add(s3);
+            itemler.Add(goodreadsta);
+            itemler.Add(googleBooks);
+            itemler.Add(googleGorseller);
+            itemler.Add(googleWebArama);
             return itemler;
         }
         public void MenuUyeyeVer_Click(object sender, EventArgs e)
@@ -362,25 +362,25 @@ namespace Kutuphane.DataGridViewSettings
                         }
                     }
                     // DISTINCT passes a book once even if several selected loans refer to it.
-                    var x = Database.DtVeriCek("SELECT DISTINCT kitapID FROM emanet where id IN (" + string.Join(",", idler.ToArray()) + ")");
-                    int[] temIDler = new int[x.Rows.Count];
-                    for (int i = 0; i < x.Rows.Count; i++) temIDler[i] = Convert.ToInt32(x.Rows[i][0]);
-                    frm.GelenIdler = temIDler;
+                    var kitapTablosu = Database.DtVeriCek("SELECT DISTINCT kitapID FROM emanet where id IN (" + string.Join(",", idler.ToArray()) + ")");
+                    int[] kitapIdleri = new int[kitapTablosu.Rows.Count];
+                    for (int i = 0; i < kitapTablosu.Rows.Count; i++) kitapIdleri[i] = Convert.ToInt32(kitapTablosu.Rows[i][0]);
+                    frm.GelenIdler = kitapIdleri;
                 }
 
                 if (this.Tip == TabloTipi.Kitap)
                 {
-                    List<int> idler2 = new List<int>();
+                    List<int> idler = new List<int>();
                     foreach (DataGridViewRow row in this.Grid.SelectedRows)
                     {
                         // Only books currently shown as in the library are preselected. Other
                         // selected rows are ignored.
                         if (row.Cells["Durum"]?.Value.ToString() == "Kütüphane")
                         {
-                            idler2.Add(Convert.ToInt32(row.Cells["ID"].Value));
+                            idler.Add(Convert.ToInt32(row.Cells["ID"].Value));
                         }
                     }
-                    frm.GelenIdler = idler2.ToArray();
+                    frm.GelenIdler = idler.ToArray();
                 }
 
             }
@@ -418,16 +418,16 @@ namespace Kutuphane.DataGridViewSettings
                     new UyeEkleGuncelle(idler.ToArray(), false).ShowDialog();
                     break;
                 case TabloTipi.Emanet:
-                    List<int> temIdler = new List<int>();
+                    List<int> acikEmanetIdler = new List<int>();
                     foreach (int i in idler)
                     {
                         // Loans already completed are skipped. The take-back dialog opens only if
                         // at least one selected loan is still open.
-                        if (!Database.DtVeriCek("SELECT Gecikti from v_emanet where Id=" + i).Rows[0][0].ToString().Contains("Tamamlanmış")) temIdler.Add(i);
+                        if (!Database.DtVeriCek("SELECT Gecikti from v_emanet where Id=" + i).Rows[0][0].ToString().Contains("Tamamlanmış")) acikEmanetIdler.Add(i);
 
                     }
-                    if (temIdler.Count > 0)
-                        new KitapAl(temIdler.ToArray()).ShowDialog();
+                    if (acikEmanetIdler.Count > 0)
+                        new KitapAl(acikEmanetIdler.ToArray()).ShowDialog();
                     break;
                 default:
                     break;
@@ -449,11 +449,11 @@ namespace Kutuphane.DataGridViewSettings
                 {
                     case TabloTipi.Kitap:
                         Kitap kitap = new Kitap();
-                        foreach (int item in id) ((Kitap)kitap.GetById(item)).Delete();
+                        foreach (int item in id) kitap.GetById(item).Delete();
                         break;
                     case TabloTipi.Uye:
                         Uye uye = new Uye();
-                        foreach (int item in id) ((Uye)uye.GetById(item)).Delete();
+                        foreach (int item in id) uye.GetById(item).Delete();
                         break;
                     default:
                         break;

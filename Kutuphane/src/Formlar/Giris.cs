@@ -287,8 +287,8 @@ namespace Kutuphane.Formlar
                     {
                         // The stream is closed when the using block ends, so the picture box gets
                         // the clone rather than the bitmap read from the stream.
-                        using (var clone = new Bitmap(fs))
-                            pboxLogo.Image = (Bitmap)clone.Clone();
+                        using (var bitmap = new Bitmap(fs))
+                            pboxLogo.Image = (Bitmap)bitmap.Clone();
                     }
                 }
 
@@ -338,7 +338,7 @@ namespace Kutuphane.Formlar
             }
             catch (Exception er)
             {
-                Sabit.MesajGoster("Lütfen tekrar deneyin. Eğer sorununuz devam ediyorsa sistem yöneticisine başvurmayı deneyin.\n\nAyrıca http://www.jalribex.com adresinden de destek alabilirsiniz.\n\n" + er.Message.ToString(), Sabit.MesajTipi.Hata);
+                Sabit.MesajGoster("Lütfen tekrar deneyin. Eğer sorununuz devam ediyorsa sistem yöneticisine başvurmayı deneyin.\n\nAyrıca http://www.jalribex.com adresinden de destek alabilirsiniz.\n\n" + er.Message, Sabit.MesajTipi.Hata);
                 Logger.Error("Kullanıcı isimleri doldurulamadı", er);
             }
         }

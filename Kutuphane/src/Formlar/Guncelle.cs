@@ -65,9 +65,8 @@ public partial class Guncelle : Form
         webClient.DownloadFileCompleted += WebClient_DownloadFileCompleted;
         webClient.DownloadProgressChanged += WebClient_DownloadProgressChanged;
         webClient.DownloadFileAsync(new Uri(_guncelDosya), _destPath);
-        var uriString = _guncelDosya;
-        var parsed = uriString.LastIndexOf('/');
-        _dosyaAdi = uriString.Remove(0, parsed + 1);
+        var sonEgikCizgi = _guncelDosya.LastIndexOf('/');
+        _dosyaAdi = _guncelDosya.Remove(0, sonEgikCizgi + 1);
         _dosyaAdi = _dosyaAdi.Trim();
     }
 

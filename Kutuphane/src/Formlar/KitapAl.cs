@@ -49,8 +49,8 @@ namespace Kutuphane.Formlar
             if (!WebApi.Entities.Kullanici.AktifKullanici.YetkisiVarMi(Yetki.KitapGeriAl))
             {
                 MesajGoster("Yetkiniz yok", MesajTipi.Hata);
-                foreach (Control m in Controls)
-                    m.Visible = false;
+                foreach (Control item in Controls)
+                    item.Visible = false;
                 return;
             }
             if (_emanetIdleri.Length > 1)
@@ -89,17 +89,17 @@ namespace Kutuphane.Formlar
                 
                 // Example: a due date three days before today gives 3 days, and with a daily fee
                 // of 2.50 the fee is 7.50.
-                var kalan = (DateTime.Today - sonTarih);
-                if (kalan.TotalDays > 0)
+                var gunFarki = (DateTime.Today - sonTarih);
+                if (gunFarki.TotalDays > 0)
                 {
-                    lblPara.Text += "   " + kalan.TotalDays.ToString() + " gün gecikti!";
+                    lblPara.Text += "   " + gunFarki.TotalDays.ToString() + " gün gecikti!";
                     if (Settings.Default.GunlukGecikmeOlsun)
                     {
                         // The value must stay within 0 to 99999 or NumericUpDown throws.
-                        nmGecikme.Value = Convert.ToDecimal(kalan.TotalDays) * Settings.Default.GunlukGecikmeBedeli;
+                        nmGecikme.Value = Convert.ToDecimal(gunFarki.TotalDays) * Settings.Default.GunlukGecikmeBedeli;
                     }
                 }
-                else lblPara.Text += "   " + Math.Abs(kalan.TotalDays).ToString() + " gün erken getirildi.";
+                else lblPara.Text += "   " + Math.Abs(gunFarki.TotalDays).ToString() + " gün erken getirildi.";
             }
         }
 
@@ -124,8 +124,8 @@ namespace Kutuphane.Formlar
                 if (!WebApi.Entities.Kullanici.AktifKullanici.YetkisiVarMi(Yetki.KitapGeriAl))
                 {
                     MesajGoster("Yetkiniz yok", MesajTipi.Hata);
-                    foreach (Control m in Controls)
-                        m.Visible = false;
+                    foreach (Control item in Controls)
+                        item.Visible = false;
                     return;
                 }
                 Emanet emanet = new Emanet().GetById(emanetId);

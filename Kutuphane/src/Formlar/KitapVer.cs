@@ -466,7 +466,7 @@ namespace Kutuphane.Formlar
 
                     // The value returned by Add becomes the ID of the row added to the main window
                     // below.
-                    var lid = new Emanet
+                    var emanetId = new Emanet
                     {
                         Kitap = kitap,
                         Uye = _uye,
@@ -489,7 +489,7 @@ namespace Kutuphane.Formlar
                         AnaForm.SayfaYoneticisi.Table?.Columns?.Count > 0) //Normalde datatable'ın tamamı close edilirken column'lar da siliniyor. Fakat ilk kapama oluyor sonrasında kapanmıyor.
                     {
                         DataRow row = AnaForm.SayfaYoneticisi.Table.NewRow();
-                        row["ID"] = lid;
+                        row["ID"] = emanetId;
                         row["Gecikti"] = "Hayır";
                         row["TC"] = _uye.TC;
                         row["Barkod"] = kitap.Barkod;
@@ -590,10 +590,10 @@ namespace Kutuphane.Formlar
                 {
                     uiVeriTablosu1.AramaKutusu.textBox_search.Text = code;
                     // The search column is switched to Barkod only if the search box offers it.
-                    var barkodMu = uiVeriTablosu1.AramaKutusu.ComboBoxColumns.Items.IndexOf("Barkod");
-                    if (barkodMu != -1)
+                    var barkodIndex = uiVeriTablosu1.AramaKutusu.ComboBoxColumns.Items.IndexOf("Barkod");
+                    if (barkodIndex != -1)
                     {
-                        uiVeriTablosu1.AramaKutusu.ComboBoxColumns.SelectedIndex = barkodMu;
+                        uiVeriTablosu1.AramaKutusu.ComboBoxColumns.SelectedIndex = barkodIndex;
                     }
 
                     uiVeriTablosu1.AramaKutusu.button_search_Click(this, EventArgs.Empty);

@@ -99,10 +99,10 @@ namespace Kutuphane.Siniflar
 
                 foreach (KeyValuePair<DataGridViewColumn, SortOrder> kvp in sutunDurumlari)
                 {
-                    if (dg is KryptonOutlookGrid dg2)
+                    if (dg is KryptonOutlookGrid outlookGrid)
                     {
-                        GridColumn column = dg2.FindFromColumnIndex(kvp.Key.Index);
-                        dg2.SortColumn(column, kvp.Value);
+                        GridColumn column = outlookGrid.FindFromColumnIndex(kvp.Key.Index);
+                        outlookGrid.SortColumn(column, kvp.Value);
                     }
                 }
             }
@@ -139,9 +139,9 @@ namespace Kutuphane.Siniflar
                     dosyaSutun.Width = dgSutun.Width;
                     dosyaSutun.SiralamaYonu = dg.SortOrder;
 
-                    if (dg is KryptonOutlookGrid dg2)
+                    if (dg is KryptonOutlookGrid outlookGrid)
                     {
-                        GridColumn column = dg2.FindFromColumnIndex(dgSutun.Index);
+                        GridColumn column = outlookGrid.FindFromColumnIndex(dgSutun.Index);
                         dosyaSutun.SiralamaYonu = column?.SortDirection ?? SortOrder.None;
                     }
                     dataGridColumnDurumlar.Add(dosyaSutun);
@@ -185,9 +185,9 @@ namespace Kutuphane.Siniflar
         /// </summary>
         private static void KaynaklardanDgOku()
         {
-            foreach (string s in DataGridAyarYoneticisi.DosyaAdlari)
+            foreach (string dosyaAdi in DataGridAyarYoneticisi.DosyaAdlari)
             {
-                string ad = "Tablo_" + s + ".json";
+                string ad = "Tablo_" + dosyaAdi + ".json";
                 //Bu dosya daha önce AppData'dan okunmuşsa atla
                 if (DosyaVarMi(ad) != -1)
                 {
@@ -260,7 +260,7 @@ namespace Kutuphane.Siniflar
             {
                 foreach (DataRow kolon in tablo.Rows)
                 {
-                    DataGridSutunDurum dt = new DataGridSutunDurum
+                    DataGridSutunDurum sutun = new DataGridSutunDurum
                     {
                         Ad = kolon[0].ToString(),
                         DisplayIndex = int.Parse(kolon[2].ToString()),
@@ -270,14 +270,14 @@ namespace Kutuphane.Siniflar
 
                     if (kolon[4].ToString() == "False")
                     {
-                        dt.SiralamaYonu = SortOrder.None;
+                        sutun.SiralamaYonu = SortOrder.None;
                     }
                     else
                     {
-                        dt.SiralamaYonu = (kolon[4].ToString() == "Descending") ? SortOrder.Descending : SortOrder.Ascending;
+                        sutun.SiralamaYonu = (kolon[4].ToString() == "Descending") ? SortOrder.Descending : SortOrder.Ascending;
                     }
 
-                    dg.Sutunlar.Add(dt);
+                    dg.Sutunlar.Add(sutun);
                 }
 
                 DataGridDurumlar.Add(dg);

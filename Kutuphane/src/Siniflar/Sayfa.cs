@@ -128,7 +128,6 @@ namespace Kutuphane.Siniflar
                         {
                             continue;
                         }
-                        string valStr = filtre.TamKelime ? filtre.Deger : $"%{filtre.Deger}%";
                         string logicalOperator = (filtre.MantiksalIslem == Filtre.MantiksalIslemler.Ve) ? "AND" : "OR ";
                         string tersi = (filtre.Tersi) ? " NOT" : "";
                         string filterStr = $"{(sb.Length > 0 ? $" {logicalOperator}" : "")}{tersi} ([{filtre.Alan}] {filtre.SqlOperatorveDeger})";
